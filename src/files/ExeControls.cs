@@ -1,0 +1,243 @@
+using System;
+
+using System.Collections.Generic;
+using System.ComponentModel;
+
+using System.Linq;
+using System.Text;
+
+using System.Windows.Forms;
+using MyWinFormLib.objs;
+
+namespace MyWinFormLib.files
+{
+    /// <summary>
+    /// 可执行文件（程序）选择控件，可以选择binary的可执行程序
+    /// 以及执行路径的程序选择
+    /// </summary>
+    public class ExeControls : BaseControl
+    {
+        private System.ComponentModel.IContainer components;
+
+        /// <summary>
+        /// list缓存
+        /// </summary>
+        public IList<ExeFile> flist = new List<ExeFile>();
+
+
+        public ExeControls()
+        {
+            InitializeComponent();
+
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+
+
+        [MyWinFormLib.objs.PropertyOrder(50)]
+        [Editor(typeof(ExeFilesTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Description("全部播放文件")]
+        [Category("总概/全部文件")]
+        public ExeFile[] Files
+        {
+            get
+            {
+                return flist.ToArray();
+            }
+            set
+            {
+                flist = value.ToList();
+            }
+        }
+
+
+
+        public override string getApplicationFiles(string flag)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override string getApplicationContent(string flag)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override object getWindowContent(string flag)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override string getNodeName()
+        {
+            return "NormalControl";
+        }
+
+        public override string getFilter()
+        {
+            throw new NotImplementedException();
+        }
+
+        public override string[] getApplicationFilesAndContent(string flag, string saveFs)
+        {
+            StringBuilder sbIdeFile = new StringBuilder();
+            StringBuilder sbApplication = new StringBuilder();
+            string ref_id = null;
+
+
+            string nselect = "ClientLib.exe.MyClientExe,ClientLib";
+            string folder = "";
+
+            string ndesc = "";
+
+            switch (type)
+            {
+                case ControlType.Exe:
+                    folder = "Exe";
+
+                    ndesc = "可执行文件";
+                    break;
+
+            }
+
+
+
+
+            if (flist.Count > 0 && !string.IsNullOrEmpty(folder))
+            {
+                foreach (ExeFile objVideo in flist)
+                {
+                    if (!string.IsNullOrEmpty(objVideo.FilePath) || !string.IsNullOrEmpty(objVideo.Exepath))
+                    {
+                        string objid = SaveOrSkipFiles.SaveFiles(objVideo.FilePath, folder, saveFs);
+                        sbApplication.AppendLine("<object type=\"ClientLib.exe.ClientExeFiles,ClientLib\">");
+                        if (!string.IsNullOrEmpty(objid))
+                        {
+                            sbIdeFile.AppendLine("<File name=\"" + folder + "/" + objid + "\"></File>");
+                            sbApplication.AppendLine("<property name=\"FilePath\" value=\"" + folder + "/" + objid + "\"></property>");
+                        }
+
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + objVideo.StartTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + objVideo.EndTime + "\"></property>");
+
+                        sbApplication.AppendLine("<property name=\"Param\" value=\"" + objVideo.Param + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"ExePath\" value=\"" + objVideo.Exepath + "\"></property>");
+
+
+
+                        sbApplication.AppendLine("<property name=\"IsEnable\" value=\"" + objVideo.IsEnable + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTitle\" value=\"" + objVideo.IsTitle + "\"></property>");
+
+                        sbApplication.AppendLine("</object>");
+                    }
+                }
+            }
+
+            if (sbIdeFile.Length > 0)
+            {
+                sbIdeFile.Insert(0, "<Folder name=\"" + ndesc + "\" type=\"folder\">\r\n");
+                sbIdeFile.AppendLine("</Folder>");
+            }
+
+            if (sbApplication.Length > 0)
+            {
+                ref_id = folder + "_" + flag;
+                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + nselect + "\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.exe.ClientExeFiles,ClientLib\">");
+                sbApplication.AppendLine("</list>\r\n</property>");
+                sbApplication.Append(GetNormalProperty());
+                sbApplication.AppendLine("</object>");
+            }
+
+            return new string[] { sbIdeFile.ToString(), sbApplication.ToString(), ref_id };
+        }
+
+        public override object[] getApplicationFilesAndContent(string flag, string saveFs, Dictionary<string, List<string>> dicFile)
+        {
+            StringBuilder sbApplication = new StringBuilder();
+            string ref_id = null;
+
+
+            string nselect = "ClientLib.exe.MyClientExe,ClientLib";
+            string folder = "";
+            string ndesc = "";
+
+            switch (type)
+            {
+                case ControlType.Exe:
+                    folder = "Exe";
+                    ndesc = this.name + "(可执行文件)";
+                    break;
+
+            }
+
+
+
+            List<string> objLists = null;
+            if (dicFile.ContainsKey(ndesc))
+            {
+                objLists = dicFile[ndesc];
+            }
+            else
+            {
+                objLists = new List<string>();
+                dicFile.Add(ndesc, objLists);
+            }
+
+
+            if (flist.Count > 0 && !string.IsNullOrEmpty(folder))
+            {
+                foreach (ExeFile objVideo in flist)
+                {
+                    if (!string.IsNullOrEmpty(objVideo.FilePath) || !string.IsNullOrEmpty(objVideo.Exepath))
+                    {
+                        string objid = SaveOrSkipFiles.SaveFiles(objVideo.FilePath, folder, saveFs);
+                        sbApplication.AppendLine("<object type=\"ClientLib.exe.ClientExeFiles,ClientLib\">");
+                        if (!string.IsNullOrEmpty(objid))
+                        {
+                            if (!objLists.Contains(folder + "/" + objid))
+                            {
+                                objLists.Add(folder + "/" + objid);
+                            }
+                            sbApplication.AppendLine("<property name=\"FilePath\" value=\"" + folder + "/" + objid + "\"></property>");
+                        }
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + objVideo.StartTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + objVideo.EndTime + "\"></property>");
+
+                        sbApplication.AppendLine("<property name=\"Param\" value=\"" + objVideo.Param + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"ExePath\" value=\"" + objVideo.Exepath + "\"></property>");
+
+
+
+                        sbApplication.AppendLine("<property name=\"IsEnable\" value=\"" + objVideo.IsEnable + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTitle\" value=\"" + objVideo.IsTitle + "\"></property>");
+
+                        sbApplication.AppendLine("</object>");
+                    }
+                }
+            }
+
+            if (sbApplication.Length > 0)
+            {
+                ref_id = folder + "_" + flag;
+                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + nselect + "\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.exe.ClientExeFiles,ClientLib\">");
+                sbApplication.AppendLine("</list>\r\n</property>");
+                sbApplication.Append(GetNormalProperty());
+                sbApplication.AppendLine("</object>");
+            }
+
+            return new object[] { dicFile, sbApplication.ToString(), ref_id };
+        }
+    }
+}

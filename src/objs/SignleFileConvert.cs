@@ -1,0 +1,83 @@
+using System;
+using System.ComponentModel;
+using System.Collections;
+using System.Globalization;
+using System.Linq;
+using MyWinFormLib.objs;
+
+namespace MyWinFormLib.objs
+{
+    class SignleFileConvert : ExpandableObjectConverter
+    {
+        public override bool GetPropertiesSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
+        {
+            PropertyDescriptorCollection pdc = TypeDescriptor.GetProperties(value, attributes);
+
+            ArrayList orderedProperties = new ArrayList();
+            foreach (PropertyDescriptor pd in pdc)
+            {
+                Attribute attribute = pd.Attributes[typeof(PropertyOrderAttribute)];
+                if (attribute != null)
+                {
+                    PropertyOrderAttribute poa = (PropertyOrderAttribute)attribute;
+                    orderedProperties.Add(new PropertyOrderPair(pd.Name, poa.Order));
+                }
+                else
+                {
+                    orderedProperties.Add(new PropertyOrderPair(pd.Name, 0));
+                }
+            }
+
+            ArrayList sortArray = new ArrayList();
+            foreach (PropertyOrderPair pop in orderedProperties)
+            {
+                sortArray.Add(pop.Name);
+            }
+            return pdc.Sort((string[])sortArray.ToArray(typeof(string)));
+        }
+
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type t)
+        {
+            return (t == typeof(string)) || base.CanConvertFrom(context, t);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo info, object value)
+        {
+            if (value is string)
+            {
+                try
+                {
+                    string s = (string)value;
+                    string[] arrays = s.Split(new char[] { ',' });
+                    if (arrays.Length == 4)
+                    {
+                        return new SignleFile { FilePath = arrays[0], StartTime = arrays[1], EndTime = arrays[2], Volumn = int.Parse(arrays[3]) };
+                    }
+                    else
+                    {
+                        throw new Exception("请数输入文件路径、开始时间、结束时间、声音，分别以\",\"隔开。");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    throw new ArgumentException("输入的：" + value + "在转换为基本数据时错误;" + ex.Message);
+                }
+            }
+            return base.ConvertFrom(context, info, value);
+        }
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destType)
+        {
+            if (destType == typeof(string) && value is SignleFile)
+            {
+                var sf = (SignleFile)value;
+                return sf.FilePath + ", " + sf.StartTime + "," + sf.EndTime + "," + sf.Volumn;
+            }
+            return base.ConvertTo(context, culture, value, destType);
+        }
+    }
+}

@@ -1,0 +1,249 @@
+using MyWinFormLib.objs;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace MyWinFormLib.text
+{
+    public class TextControls : BaseControl
+    {
+        public IList<SignleText> flist = new List<SignleText>();
+
+        [MyWinFormLib.objs.PropertyOrder(50)]
+        [Editor(typeof(SignleTextTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Description("全部文字，双击或点击+展开，点击后面的按钮维护")]
+        [Category("总概/全部文字")]
+        public SignleText[] Files
+        {
+            get
+            {
+                return flist.ToArray();
+            }
+            set
+            {
+                flist = value.ToList();
+            }
+        }
+
+        public string[] getApplicationFilesAndContent(string flag, string saveFs, string scale)
+        {
+            StringBuilder sbIdeFile = new StringBuilder();
+            StringBuilder sbApplication = new StringBuilder();
+            string ref_id = null;
+
+            string fontvalue = "";
+            string colorvalue = "";
+
+            string backfontvalue = "";
+
+            string nselect = "";
+            nselect = "ClientLib.text.MyClientText";
+
+            if (flist.Count > 0)
+            {
+                foreach (SignleText objx in flist)
+                {
+                    if (!string.IsNullOrEmpty(objx.Text))
+                    {
+                        fontvalue = objx.TextFont.Name + "】" + (objx.TextFont.Size * float.Parse(scale) * 0.01) + "】" + objx.TextFont.Style.ToString() + "】" + objx.TextFont.Unit.ToString() + "】" + objx.TextFont.GdiCharSet.ToString() + "】" + objx.TextFont.GdiVerticalFont.ToString();
+                        colorvalue = objx.TextColor.A.ToString() + "," + objx.TextColor.R.ToString() + "," + objx.TextColor.G.ToString() + "," + objx.TextColor.B.ToString();
+                        backfontvalue = objx.BackColor.A.ToString() + "," + objx.BackColor.R.ToString() + "," + objx.BackColor.G.ToString() + "," + objx.BackColor.B.ToString();
+
+                        sbApplication.AppendLine("<object type=\"ClientLib.text.ClientSignleText,ClientLib\">");
+                        sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(objx.Text) + "\"></property>");
+
+
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + objx.StartTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + objx.EndTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Fontx\" value=\"" + fontvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Colorx\" value=\"" + colorvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backfontvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + objx.Option + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Speed\" value=\"" + objx.Speed + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + objx.Transparent + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + objx.RefreshTime + "\"></property>");
+                        sbApplication.AppendLine("</object>");
+                    }
+                }
+            }
+
+            if (sbApplication.Length > 0)
+            {
+                ref_id = "Text_" + flag;
+                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + nselect + ",ClientLib\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.text.ClientSignleText,ClientLib\">");
+                sbApplication.AppendLine("</list>\r\n</property>");
+                sbApplication.Append(GetNormalProperty());
+                sbApplication.AppendLine("</object>");
+            }
+
+            return new string[] { sbIdeFile.ToString(), sbApplication.ToString(), ref_id };
+        }
+
+        public override string getApplicationFiles(string flag)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override string getApplicationContent(string flag)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override object getWindowContent(string flag)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override string getNodeName()
+        {
+            return "NormalControl";
+        }
+
+        public override string[] getApplicationFilesAndContent(string flag, string saveFs)
+        {
+            StringBuilder sbIdeFile = new StringBuilder();
+            StringBuilder sbApplication = new StringBuilder();
+            string ref_id = null;
+
+            string fontvalue = "";
+            string colorvalue = "";
+
+            string backfontvalue = "";
+
+            string nselect = "";
+
+            string folder = "";
+
+            switch (type)
+            {
+                case ControlType.Text:
+                    folder = "Text";
+                    nselect = "ClientLib.text.MyClientText";
+                    break;
+
+                case ControlType.Rss:
+                    folder = "Rss";
+                    nselect = "ClientLib.text.MyClientRss";
+                    break;
+            }
+
+            if (flist.Count > 0)
+            {
+                foreach (SignleText objx in flist)
+                {
+                    if (!string.IsNullOrEmpty(objx.Text))
+                    {
+                        fontvalue = objx.TextFont.Name + "】" + objx.TextFont.Size + "】" + objx.TextFont.Style.ToString() + "】" + objx.TextFont.Unit.ToString() + "】" + objx.TextFont.GdiCharSet.ToString() + "】" + objx.TextFont.GdiVerticalFont.ToString();
+                        colorvalue = objx.TextColor.A.ToString() + "," + objx.TextColor.R.ToString() + "," + objx.TextColor.G.ToString() + "," + objx.TextColor.B.ToString();
+
+                        backfontvalue = objx.BackColor.A.ToString() + "," + objx.BackColor.R.ToString() + "," + objx.BackColor.G.ToString() + "," + objx.BackColor.B.ToString();
+
+                        sbApplication.AppendLine("<object type=\"ClientLib.text.ClientSignleText,ClientLib\">");
+                        sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(objx.Text) + "\"></property>");
+
+
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + objx.StartTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + objx.EndTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Fontx\" value=\"" + fontvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Colorx\" value=\"" + colorvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backfontvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + objx.Option + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Speed\" value=\"" + objx.Speed + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + objx.Transparent + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + objx.RefreshTime + "\"></property>");
+                        sbApplication.AppendLine("</object>");
+                    }
+                }
+            }
+
+            if (sbApplication.Length > 0)
+            {
+                ref_id = folder + "_" + flag;
+                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + nselect + ",ClientLib\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.text.ClientSignleText,ClientLib\">");
+                sbApplication.AppendLine("</list>\r\n</property>");
+                sbApplication.Append(GetNormalProperty());
+                sbApplication.AppendLine("</object>");
+            }
+
+            return new string[] { sbIdeFile.ToString(), sbApplication.ToString(), ref_id };
+        }
+
+        public override string getFilter()
+        {
+            return "";
+        }
+
+        public override object[] getApplicationFilesAndContent(string flag, string saveFs, Dictionary<string, List<string>> dicFile)
+        {
+            StringBuilder sbApplication = new StringBuilder();
+            string ref_id = null;
+
+            string fontvalue = "";
+            string colorvalue = "";
+
+            string backfontvalue = "";
+
+            string nselect = "";
+
+
+            string folder = "";
+
+            switch (type)
+            {
+                case ControlType.Text:
+                    folder = "Text";
+                    nselect = "ClientLib.text.MyClientText";
+                    break;
+
+                case ControlType.Rss:
+                    folder = "Rss";
+                    nselect = "ClientLib.text.MyClientRss";
+                    break;
+            }
+
+            if (flist.Count > 0)
+            {
+                foreach (SignleText objx in flist)
+                {
+                    if (!string.IsNullOrEmpty(objx.Text))
+                    {
+                        fontvalue = objx.TextFont.Name + "】" + objx.TextFont.Size + "】" + objx.TextFont.Style.ToString() + "】" + objx.TextFont.Unit.ToString() + "】" + objx.TextFont.GdiCharSet.ToString() + "】" + objx.TextFont.GdiVerticalFont.ToString();
+                        colorvalue = objx.TextColor.A.ToString() + "," + objx.TextColor.R.ToString() + "," + objx.TextColor.G.ToString() + "," + objx.TextColor.B.ToString();
+
+                        backfontvalue = objx.BackColor.A.ToString() + "," + objx.BackColor.R.ToString() + "," + objx.BackColor.G.ToString() + "," + objx.BackColor.B.ToString();
+
+                        sbApplication.AppendLine("<object type=\"ClientLib.text.ClientSignleText,ClientLib\">");
+                        sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(objx.Text) + "\"></property>");
+
+
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + objx.StartTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + objx.EndTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Fontx\" value=\"" + fontvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Colorx\" value=\"" + colorvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backfontvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + objx.Option + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Speed\" value=\"" + objx.Speed + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + objx.Transparent + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + objx.RefreshTime + "\"></property>");
+                        sbApplication.AppendLine("</object>");
+                    }
+                }
+            }
+
+            if (sbApplication.Length > 0)
+            {
+                ref_id = folder + "_" + flag;
+                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + nselect + ",ClientLib\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.text.ClientSignleText,ClientLib\">");
+                sbApplication.AppendLine("</list>\r\n</property>");
+                sbApplication.Append(GetNormalProperty());
+                sbApplication.AppendLine("</object>");
+            }
+
+            return new object[] { dicFile, sbApplication.ToString(), ref_id };
+        }
+    }
+}

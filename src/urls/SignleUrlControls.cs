@@ -1,0 +1,116 @@
+using MyWinFormLib.objs;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing.Design;
+using System.Linq;
+using System.Text;
+
+namespace MyWinFormLib.urls
+{
+    public class SignleUrlControls : BaseControl
+    {
+       public IList<SignleUrl> flist = new List<SignleUrl>(); 
+
+       [PropertyOrder(50)]
+       [Description("全部链接地址，双击或点击+展开，点击后面的按钮维护")]
+       [Category("总概/全部地址")]
+       [Editor(typeof(SignleUrlsTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
+       public SignleUrl[] Files
+       {
+           get
+           {
+               return flist.ToArray();
+           }
+           set
+           {
+               flist= value.ToList();
+           }
+       }
+
+       public override string[] getApplicationFilesAndContent(string flag,string saveFs)
+       {
+           StringBuilder sb = new StringBuilder();
+           StringBuilder appContent = new StringBuilder();
+           string appName = null;
+           string prefix = "";
+           string cs = "";
+           switch (type)
+           {
+               case ControlType.Web: prefix = "Web";cs = "ClientLib.urls.MyClientWeb";break;
+               case ControlType.SVideo: prefix = "Svideo"; cs = "ClientLib.urls.MyClientSVideo"; break;
+           }          
+           if (flist.Count > 0)
+           {
+               foreach (SignleUrl dal in flist)
+               {
+                   if (!string.IsNullOrEmpty(dal.Url))
+                   {
+                       appContent.AppendLine("<object type=\"ClientLib.urls.ClientSignleUrl,ClientLib\">");
+                       appContent.AppendLine("<property name=\"Url\" value=\"" + GlobalValue.EncodeString(dal.Url) + "\"></property>");
+                       appContent.AppendLine("<property name=\"StartTime\" value=\"" + dal.StartTime + "\"></property>");
+                       appContent.AppendLine("<property name=\"EndTime\" value=\"" + dal.EndTime + "\"></property>");
+                       appContent.AppendLine("<property name=\"Volumn\" value=\"" + dal.Volumn + "\"></property>");
+                       appContent.AppendLine("<property name=\"IsUseTools\" value=\"" + dal.IsUseTools + "\"></property>");
+                       appContent.AppendLine("</object>");
+                   }
+               }
+           }
+           if (appContent.Length > 0)
+           {
+               appName = prefix + "_" + flag;
+               appContent.Insert(0, "<object id=\"" + appName + "\" type=\"" + cs + ",ClientLib\">\r\n" + 
+                   "<property name=\"FList\">\r\n" +
+                   "<list element-type=\"ClientLib.urls.ClientSignleUrl,ClientLib\">");
+               appContent.AppendLine("</list>\r\n</property>");
+               appContent.Append(GetNormalProperty());
+               appContent.AppendLine("</object>");
+           }
+           return new string[] { sb.ToString(), appContent.ToString(), appName };
+       }
+
+       public override object[] getApplicationFilesAndContent(string flag,string saveFs,Dictionary<string ,List<string>> dicFile)
+       {
+           StringBuilder appContent = new StringBuilder();
+           string appName = null;
+           string prefix = "";
+           string cs = "";
+           switch (type)
+           {
+               case ControlType.Web: prefix = "Web"; cs = "ClientLib.urls.MyClientWeb"; break;
+               case ControlType.SVideo: prefix = "Svideo"; cs = "ClientLib.urls.MyClientSVideo"; break;
+           }
+           if (flist.Count > 0)
+           {
+               foreach (SignleUrl dal in flist)
+               {
+                   if (!string.IsNullOrEmpty(dal.Url))
+                   {
+                       appContent.AppendLine("<object type=\"ClientLib.urls.ClientSignleUrl,ClientLib\">");
+                       appContent.AppendLine("<property name=\"Url\" value=\"" + GlobalValue.EncodeString(dal.Url) + "\"></property>");
+                       appContent.AppendLine("<property name=\"StartTime\" value=\"" + dal.StartTime + "\"></property>");
+                       appContent.AppendLine("<property name=\"EndTime\" value=\"" + dal.EndTime + "\"></property>");
+                       appContent.AppendLine("<property name=\"Volumn\" value=\"" + dal.Volumn + "\"></property>");
+                       appContent.AppendLine("<property name=\"IsUseTools\" value=\"" + dal.IsUseTools + "\"></property>");
+                       appContent.AppendLine("</object>");
+                   }
+               }
+           }
+           if (appContent.Length > 0)
+           {
+               appName = prefix + "_" + flag;
+               appContent.Insert(0, "<object id=\"" + appName + "\" type=\"" + cs + ",ClientLib\">\r\n" +
+                   "<property name=\"FList\">\r\n" +
+                   "<list element-type=\"ClientLib.urls.ClientSignleUrl,ClientLib\">");
+               appContent.AppendLine("</list>\r\n</property>");
+               appContent.Append(GetNormalProperty());
+               appContent.AppendLine("</object>");
+           }
+           return new object[] { dicFile, appContent.ToString(), appName };
+       }
+
+       public override string getNodeName()
+       {
+           return "NormalControl";
+       }
+    }
+}
