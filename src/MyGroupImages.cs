@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System;
 using System.Drawing;
 
-using MyWinFormLib.img;
 using MyWinFormLib.objs;
 
 

@@ -50,6 +50,9 @@ namespace MyWinFormLib
 								showMsg("跳过文件:"+oldPath);
 								return oldName;
 							}
+						}else{
+							showMsg("复制文件:"+oldPath);
+							File.Copy(oldPath,newPath);
 						}
 					} 
 			}

@@ -28,7 +28,7 @@ namespace MyWinFormLib.files
         public ExeControls()
         {
             InitializeComponent();
-
+            type = ControlType.Exe;
         }
 
         protected override void Dispose(bool disposing)
@@ -87,7 +87,7 @@ namespace MyWinFormLib.files
 
         public override string getFilter()
         {
-            throw new NotImplementedException();
+            return new FileFiter().exeFilter;
         }
 
         public override string[] getApplicationFilesAndContent(string flag, string saveFs)

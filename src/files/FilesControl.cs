@@ -33,6 +33,21 @@ namespace MyWinFormLib.files
         }
 
         #region 复制输出文件到指定文件夹
+        public override string getApplicationFiles(string flag)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override string getApplicationContent(string flag)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override object getWindowContent(string flag)
+        {
+            throw new NotImplementedException();
+        }
+
         public override string getNodeName()
         {
             return "NormalControl";

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using MyWinFormLib.渐进计费式_调度终端;
 
 namespace MyWinFormLib.groupmediaswf
 {
@@ -18,7 +17,7 @@ namespace MyWinFormLib.groupmediaswf
 
         public override string getFilter()
         {
-            return new MyWinFormLib.渐进计费式_调度终端.FileFiter().videoFilter;
+            return new MyWinFormLib.FileFiter().videoFilter;
         }
 
         protected override void Dispose(bool disposing)

@@ -17,6 +17,21 @@ namespace MyWinFormLib.muti
 {
 	public class MutiGroupControl: BaseControl
 	{
+		public override string getApplicationFiles(string flag)
+		{
+			throw new NotImplementedException();
+		}
+
+		public override string getApplicationContent(string flag)
+		{
+			throw new NotImplementedException();
+		}
+
+		public override object getWindowContent(string flag)
+		{
+			throw new NotImplementedException();
+		}
+
 		public override string getNodeName()
 		{
 			return "NormalControl";

@@ -67,7 +67,7 @@ namespace MyWinFormLib.objs {
         /// 转换类型
         /// </summary>
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destType) {
-            if (destType == typeof(string) && value is SignleFile) {//显示控件值
+            if (destType == typeof(string) && value is SaveFiles) {//显示控件值
                 SaveFiles gs = (SaveFiles)value;
 
                 return gs.FilePath + ", " + gs.SavePath;

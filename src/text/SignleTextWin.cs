@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using MyWinFormLib.objs;
-using MyWinFormLib.db;
 
 
 

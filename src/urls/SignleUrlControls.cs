@@ -112,5 +112,25 @@ namespace MyWinFormLib.urls
        {
            return "NormalControl";
        }
+
+       public override string getFilter()
+       {
+           return "";
+       }
+
+       public override string getApplicationFiles(string flag)
+       {
+           throw new System.NotImplementedException();
+       }
+
+       public override string getApplicationContent(string flag)
+       {
+           throw new System.NotImplementedException();
+       }
+
+       public override object getWindowContent(string flag)
+       {
+           throw new System.NotImplementedException();
+       }
     }
 }

@@ -7,7 +7,7 @@ using MyWinFormLib.objs;
 
 namespace MyWinFormLib.urls
 {
-    class SignleTextConvert : ExpandableObjectConverter
+    class SignleUrlConvert : ExpandableObjectConverter
     {
         public override bool GetPropertiesSupported(ITypeDescriptorContext context)
         {
