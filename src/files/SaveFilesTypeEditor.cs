@@ -1,5 +1,6 @@
 /*
- * Edits the upload files of a FilesControl in SaveFilesWin; after OK the dialog's list becomes the new value.
+ * Edits the upload files of a FilesControl in SaveFilesWin; after OK the dialog's list becomes the
+ * new value.
  */
 using System;
 using System.ComponentModel;

@@ -1,5 +1,6 @@
 /*
- * Edits the time slots of a group-media window (MediaSwfControls) in GroupMediaSwfWin, with the window's id as winid; after OK the dialog's list becomes the new value.
+ * Edits the time slots of a group-media window (MediaSwfControls) in GroupMediaSwfWin, with the
+ * window's id as winid; after OK the dialog's list becomes the new value.
  */
 using System;
 using System.ComponentModel;

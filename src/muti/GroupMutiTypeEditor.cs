@@ -1,5 +1,6 @@
 /*
- * Edits the time slots of a mixed-media window (MutiGroupControl) in GroupMutiWin; after OK the dialog's list becomes the new value.
+ * Edits the time slots of a mixed-media window (MutiGroupControl) in GroupMutiWin; after OK the
+ * dialog's list becomes the new value.
  */
 using System;
 using System.ComponentModel;

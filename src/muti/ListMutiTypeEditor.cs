@@ -1,5 +1,6 @@
 /*
- * Edits the files of one mixed-media time slot (GroupMutiFiles.Files) in ListMutiWin; the list that the dialog hands to its callback on OK becomes the new value.
+ * Edits the files of one mixed-media time slot (GroupMutiFiles.Files) in ListMutiWin; the list
+ * that the dialog hands to its callback on OK becomes the new value.
  */
 using System;
 using System.ComponentModel;

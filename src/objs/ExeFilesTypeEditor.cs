@@ -1,5 +1,6 @@
 /*
- * Edits the programs of a program window (ExeControls) in ExeFilsWin with the program filter; after OK the dialog's list becomes the new value.
+ * Edits the programs of a program window (ExeControls) in ExeFilsWin with the program filter;
+ * after OK the dialog's list becomes the new value.
  */
 using System;
 using System.ComponentModel;

@@ -1,5 +1,6 @@
 /*
- * Edits the images of one time slot (GroupImages.Files) in GroupImageFileWin; the list that the dialog hands to its callback on OK becomes the new value.
+ * Edits the images of one time slot (GroupImages.Files) in GroupImageFileWin; the list that the
+ * dialog hands to its callback on OK becomes the new value.
  */
 using System;
 using System.ComponentModel;

@@ -1,5 +1,6 @@
 /*
- * Edits the time slots of a group-images window (GroupControl) in GroupImageFilesWin; after OK the dialog's list becomes the new value.
+ * Edits the time slots of a group-images window (GroupControl) in GroupImageFilesWin; after OK the
+ * dialog's list becomes the new value.
  */
 using System;
 using System.ComponentModel;

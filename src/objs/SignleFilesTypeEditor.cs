@@ -1,5 +1,6 @@
 /*
- * Edits the Files of a single-file window (SignleControl) in SignleFilsWin with the window's filter; after OK the dialog's list becomes the new value.
+ * Edits the Files of a single-file window (SignleControl) in SignleFilsWin with the window's
+ * filter; after OK the dialog's list becomes the new value.
  */
 using System;
 using System.ComponentModel;

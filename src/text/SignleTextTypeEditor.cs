@@ -1,5 +1,6 @@
 /*
- * Edits the texts of a text or RSS window (TextControls) in SignleTextWin; after OK the dialog's list becomes the new value.
+ * Edits the texts of a text or RSS window (TextControls) in SignleTextWin; after OK the dialog's
+ * list becomes the new value.
  */
 using System;
 using System.ComponentModel;
