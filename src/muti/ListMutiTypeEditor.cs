@@ -26,7 +26,7 @@ namespace MyWinFormLib.muti
                 ListMutiFiles[] files = null;
                 using (ListMutiWin editor = new ListMutiWin(value, "", list => files = list.ToArray()))
                 {
-                    if (editor.ShowDialog().Equals(DialogResult.OK) && files != null)
+                    if (editor.ShowDialog().Equals(DialogResult.OK))
                     {
                         return files;
                     }

@@ -13,11 +13,6 @@ namespace MyWinFormLib.muti
 {
     public partial class ListMutiWin : BaseForm
     {
-        public ListMutiWin()
-        {
-            InitializeComponent();
-        }
-
         public ListMutiWin(object value, string filter, AddMutiFilesOver callback)
         {
             InitializeComponent();
@@ -158,10 +153,7 @@ namespace MyWinFormLib.muti
 
         private void bt_ok_Click(object sender, EventArgs e)
         {
-            if (callback != null)
-            {
-                callback(fList);
-            }
+            callback(fList);
             this.DialogResult = DialogResult.OK;
         }
 

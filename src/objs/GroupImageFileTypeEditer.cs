@@ -26,7 +26,7 @@ namespace MyWinFormLib.objs
                 GroupImageFile[] files = null;
                 using (GroupImageFileWin editor = new GroupImageFileWin(value, "", list => files = list.ToArray()))
                 {
-                    if (editor.ShowDialog().Equals(DialogResult.OK) && files != null)
+                    if (editor.ShowDialog().Equals(DialogResult.OK))
                     {
                         return files;
                     }

@@ -13,11 +13,6 @@ namespace MyWinFormLib.objs
 {
     public partial class GroupImageFileWin : BaseForm
     {
-        public GroupImageFileWin()
-        {
-            InitializeComponent();
-        }
-
         public GroupImageFileWin(object value, string filter, AddImagesOver callback)
         {
             InitializeComponent();
@@ -143,10 +138,7 @@ namespace MyWinFormLib.objs
 
         private void bt_ok_Click(object sender, EventArgs e)
         {
-            if (callback != null)
-            {
-                callback(fList);
-            }
+            callback(fList);
             this.DialogResult = DialogResult.OK;
         }
 
