@@ -189,6 +189,7 @@ namespace MyWinFormLib.groupmediaswf
             this.dg_all.EndEdit();
             ListMediaSwf[] lms = new ListMediaSwf[fList_det.Count];
             fList_det.CopyTo(lms, 0);
+            this.ds_all.DataSource = null;
             this.ds_all.DataSource = lms.ToList<ListMediaSwf>();
         }
     }

@@ -172,6 +172,7 @@ namespace MyWinFormLib.urls
             this.dg_all.EndEdit();
             SignleUrl[] sus = new SignleUrl[fList.Count];
             fList.CopyTo(sus, 0);
+            this.ds_all.DataSource = null;
             this.ds_all.DataSource = sus.ToList<SignleUrl>();
         }
     }
