@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using MyWinFormLib.files;
@@ -105,11 +106,12 @@ namespace MyWinFormLib.Example
         private string GetAllFiles(string winid)
         {
             List<string> names = new List<string>();
-            foreach (BaseControl w in windows)
+            foreach (GroupControl w in windows.OfType<GroupControl>())
             {
-                if (w is GroupControl && ((GroupControl)w).getImageFileNames().Length > 0)
+                string files = w.getImageFileNames();
+                if (files.Length > 0)
                 {
-                    names.Add(((GroupControl)w).getImageFileNames());
+                    names.Add(files);
                 }
             }
             return string.Join(",", names.ToArray());
