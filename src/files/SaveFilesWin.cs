@@ -165,6 +165,7 @@ namespace MyWinFormLib.files
 
             SaveFiles[] fs = new SaveFiles[fList.Count];
             fList.CopyTo(fs, 0);
+            ds_all.DataSource = null;
             ds_all.DataSource = fs.ToList();
         }
         //修改接受

@@ -208,6 +208,7 @@ namespace MyWinFormLib.objs
             this.dg_all.EndEdit();
             ExeFile[] changefs = new ExeFile[fList.Count];
             fList.CopyTo(changefs, 0);
+            this.ds_all.DataSource = null;
             this.ds_all.DataSource = (changefs).ToList();
         }
         #endregion

@@ -227,6 +227,7 @@ namespace MyWinFormLib.objs
             this.dg_all.EndEdit();
             SignleFile[] sfs = new SignleFile[fList.Count];
             fList.CopyTo(sfs, 0);
+            this.ds_all.DataSource = null;
             this.ds_all.DataSource = sfs.ToList<SignleFile>();
         }
 

@@ -256,6 +256,7 @@ namespace MyWinFormLib.text
             this.dg_all.EndEdit();
             SignleText[] bl = new SignleText[fList.Count];
             fList.CopyTo(bl, 0);
+            ds_all.DataSource = null;
             ds_all.DataSource = bl.ToList<SignleText>();
         }
 

@@ -242,6 +242,31 @@ public class EditorTests : IDisposable
         Assert.Equal("d.mp4", r.Single().FilePath);
     }
 
+    // Adds a and b, deletes the selected last row with 删除, and hands the one left on with 确定.
+    void DeleteSelectedLastRow(object window, Action<Form, string> add)
+    {
+        GridItem item = Item(window, "Files");
+        var r = (Array)EditModal(item, item.Value, f =>
+        {
+            add(f, "a.txt");
+            add(f, "b.txt");
+            var dg = (DataGridView)C(f, "dg_all");
+            dg.CurrentCell = dg.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Click(f, "bt_del");
+            Click(f, "bt_ok");
+        });
+        Assert.Single(r);
+    }
+
+    [Fact]
+    public void ListDialogs_DeleteTheSelectedLastRow()
+    {
+        DeleteSelectedLastRow(new MyPic(), AddPath);
+        DeleteSelectedLastRow(new ExeControls(), AddPath);
+        DeleteSelectedLastRow(new MyFiles(), (f, path) => { C(f, "cb_savepath").Text = "Image"; AddPath(f, path); });
+        DeleteSelectedLastRow(new MyText(), (f, text) => { C(f, "tb_text").Text = text; Click(f, "bt_add"); });
+    }
+
     static string Kjs(string type) { return "7,Video;8,Clock"; }
 
     [Fact]
