@@ -54,6 +54,7 @@ namespace MyWinFormLib.Example
             this.pg_props.Name = "pg_props";
             this.pg_props.Size = new System.Drawing.Size(300, 540);
             this.pg_props.TabIndex = 2;
+            this.pg_props.SelectedGridItemChanged += new System.Windows.Forms.SelectedGridItemChangedEventHandler(this.pg_props_SelectedGridItemChanged);
             // 
             // panel1
             // 

@@ -64,6 +64,7 @@ namespace MyWinFormLib.Example
 
             AnyControls item = new AnyControls(true, name, window.id, window.BackgroundImage);
             item.AnyControlEvent += delegate(object s, AnyControlEventArgs e) { OnItemEvent(item, window, e); };
+            window.BaseNameChanged += delegate(object s, string newName) { item.TypeName = newName; };
             this.fl_items.Controls.Add(item);
         }
 
@@ -90,6 +91,18 @@ namespace MyWinFormLib.Example
                 default:
                     Log(e.Type + ": " + window.name);
                     break;
+            }
+        }
+
+        /// <summary>
+        /// Shows the element of Files that is selected in the grid on its window, as the host's preview.
+        /// </summary>
+        private void pg_props_SelectedGridItemChanged(object sender, SelectedGridItemChangedEventArgs e)
+        {
+            CustomProperty prop = this.pg_props.SelectedObject as CustomProperty;
+            if (prop != null && e.NewSelection != null)
+            {
+                ((BaseControl)prop.mCurrentSelectObject).SetValueTo(e.NewSelection.Value);
             }
         }
 
