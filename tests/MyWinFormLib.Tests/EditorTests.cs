@@ -251,7 +251,7 @@ public class EditorTests : IDisposable
             add(f, "a.txt");
             add(f, "b.txt");
             var dg = (DataGridView)C(f, "dg_all");
-            dg.CurrentCell = dg.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            dg.CurrentCell = dg.Rows[1].Cells[0];
             Click(f, "bt_del");
             Click(f, "bt_ok");
         });
