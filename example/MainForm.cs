@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 using MyWinFormLib.files;
@@ -153,10 +154,10 @@ namespace MyWinFormLib.Example
                 {
                     continue;
                 }
-                xml.AppendLine("<Folder name=\"" + folder.Key + "\" type=\"folder\">");
+                xml.AppendLine("<Folder name=\"" + SecurityElement.Escape(folder.Key) + "\" type=\"folder\">");
                 foreach (string file in folder.Value)
                 {
-                    xml.AppendLine("<File name=\"" + file + "\"></File>");
+                    xml.AppendLine("<File name=\"" + SecurityElement.Escape(file) + "\"></File>");
                 }
                 xml.AppendLine("</Folder>");
             }

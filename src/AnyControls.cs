@@ -105,7 +105,10 @@ namespace MyWinFormLib
         //触发事件
         public void ExcuteEvent(AnyControlEventArgs EventArgs)
         {
-            anyControlHandler(this, EventArgs);
+            if (anyControlHandler != null)
+            {
+                anyControlHandler(this, EventArgs);
+            }
         }
 
         //鼠标点击空间

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Design;
+using System.Security;
 using System.Text;
 using MyWinFormLib.objs;
 using System.IO;
@@ -110,18 +111,18 @@ namespace MyWinFormLib {
                 foreach (GroupImages gi in flist) {
                     if (gi.Files != null && gi.Files.Length > 0) {
                         sbSubFile.AppendLine(@"<object type=""ClientLib.groupimg.ClientGroupImageFile,ClientLib"">");
-                        sbSubFile.AppendLine(@"<property name=""StartTime"" value=""" + gi.StartTime + @"""></property>");
-                        sbSubFile.AppendLine(@"<property name=""EndTime"" value=""" + gi.EndTime + @"""></property>");
+                        sbSubFile.AppendLine(@"<property name=""StartTime"" value=""" + SecurityElement.Escape(gi.StartTime) + @"""></property>");
+                        sbSubFile.AppendLine(@"<property name=""EndTime"" value=""" + SecurityElement.Escape(gi.EndTime) + @"""></property>");
                         sbSubFile.AppendLine(@"<property name=""ImgList"">");
                         sbSubFile.AppendLine(@"<list element-type=""ClientLib.groupimg.ClientListGroupImage,ClientLib"">");
                         foreach (GroupImageFile gif in gi.Files) {
                             string filePath = SaveOrSkipFiles.SaveFiles(gif.FilePath, prefixFolder, saveFs);
                             if (!string.IsNullOrEmpty(filePath)) {
-                                sbFile.AppendLine(@"<File name=""" + prefixFolder + @"/" + filePath + @"""></File>" + "\r");
+                                sbFile.AppendLine(@"<File name=""" + SecurityElement.Escape(prefixFolder + @"/" + filePath) + @"""></File>" + "\r");
                                 sbSubFile.AppendLine(@"<object type=""ClientLib.groupimg.ClientListGroupImage,ClientLib"">");
-                                sbSubFile.AppendLine(@"<property name=""FilePath"" value=""" + prefixFolder + @"/" + filePath + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + gif.PlayTime + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""Option"" value=""" + gif.Option + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""FilePath"" value=""" + SecurityElement.Escape(prefixFolder + @"/" + filePath) + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + SecurityElement.Escape(gif.PlayTime) + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""Option"" value=""" + SecurityElement.Escape(gif.Option) + @"""></property>");
                                 sbSubFile.AppendLine(@"</object>");
                             }
                         }
@@ -134,7 +135,7 @@ namespace MyWinFormLib {
             }
 
             if (sbFile.Length > 0) {
-                sbFile.Insert(0, @"<Folder name=""" + sbFileName + @""" type=""folder"">" + "\r\n");
+                sbFile.Insert(0, @"<Folder name=""" + SecurityElement.Escape(sbFileName) + @""" type=""folder"">" + "\r\n");
                 sbFile.AppendLine(@"</Folder>");
             }
 
@@ -185,8 +186,8 @@ namespace MyWinFormLib {
                 foreach (GroupImages gi in flist) {
                     if (gi.Files != null && gi.Files.Length > 0) {
                         sbSubFile.AppendLine(@"<object type=""ClientLib.groupimg.ClientGroupImageFile,ClientLib"">");
-                        sbSubFile.AppendLine(@"<property name=""StartTime"" value=""" + gi.StartTime + @"""></property>");
-                        sbSubFile.AppendLine(@"<property name=""EndTime"" value=""" + gi.EndTime + @"""></property>");
+                        sbSubFile.AppendLine(@"<property name=""StartTime"" value=""" + SecurityElement.Escape(gi.StartTime) + @"""></property>");
+                        sbSubFile.AppendLine(@"<property name=""EndTime"" value=""" + SecurityElement.Escape(gi.EndTime) + @"""></property>");
                         sbSubFile.AppendLine(@"<property name=""ImgList"">");
                         sbSubFile.AppendLine(@"<list element-type=""ClientLib.groupimg.ClientListGroupImage,ClientLib"">");
                         foreach (GroupImageFile gif in gi.Files) {
@@ -196,9 +197,9 @@ namespace MyWinFormLib {
                                     lsFile.Add(prefixFolder + @"/" + filePath);
                                 }
                                 sbSubFile.AppendLine(@"<object type=""ClientLib.groupimg.ClientListGroupImage,ClientLib"">");
-                                sbSubFile.AppendLine(@"<property name=""FilePath"" value=""" + prefixFolder + @"/" + filePath + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + gif.PlayTime + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""Option"" value=""" + gif.Option + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""FilePath"" value=""" + SecurityElement.Escape(prefixFolder + @"/" + filePath) + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + SecurityElement.Escape(gif.PlayTime) + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""Option"" value=""" + SecurityElement.Escape(gif.Option) + @"""></property>");
                                 sbSubFile.AppendLine(@"</object>");
                             }
                         }

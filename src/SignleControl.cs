@@ -10,6 +10,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 using MyWinFormLib.objs;
@@ -104,13 +105,13 @@ namespace MyWinFormLib
                         string sffile = SaveOrSkipFiles.SaveFiles(sf.FilePath, floder, saveFs);
                         if (!string.IsNullOrEmpty(sffile))
                         {
-                            sbfile.AppendLine("<File name=\"" + floder + "/" + sffile + "\"></File>\r\n");
+                            sbfile.AppendLine("<File name=\"" + SecurityElement.Escape(floder + "/" + sffile) + "\"></File>\r\n");
                             sbcontent.AppendLine("<object type=\"ClientLib.signlefile.ClientSignleFiles,ClientLib\">");
-                            sbcontent.AppendLine("<property name=\"FilePath\" value=\"" + floder + "/" + sffile + "\"></property>");
-                            sbcontent.AppendLine("<property name=\"StartTime\" value=\"" + sf.StartTime + "\"></property>");
-                            sbcontent.AppendLine("<property name=\"EndTime\" value=\"" + sf.EndTime + "\"></property>");
+                            sbcontent.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(floder + "/" + sffile) + "\"></property>");
+                            sbcontent.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(sf.StartTime) + "\"></property>");
+                            sbcontent.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(sf.EndTime) + "\"></property>");
                             sbcontent.AppendLine("<property name=\"Volumn\" value=\"" + sf.Volumn + "\"></property>");
-                            sbcontent.AppendLine("<property name=\"Option\" value=\"" + sf.Option + "\"></property>");
+                            sbcontent.AppendLine("<property name=\"Option\" value=\"" + SecurityElement.Escape(sf.Option) + "\"></property>");
                             sbcontent.AppendLine("</object>");
                         }
                     }
@@ -192,11 +193,11 @@ namespace MyWinFormLib
                                 subFile.Add(floder + "/" + sffile);
                             }
                             sbcontent.AppendLine("<object type=\"ClientLib.signlefile.ClientSignleFiles,ClientLib\">");
-                            sbcontent.AppendLine("<property name=\"FilePath\" value=\"" + floder + "/" + sffile + "\"></property>");
-                            sbcontent.AppendLine("<property name=\"StartTime\" value=\"" + sf.StartTime + "\"></property>");
-                            sbcontent.AppendLine("<property name=\"EndTime\" value=\"" + sf.EndTime + "\"></property>");
+                            sbcontent.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(floder + "/" + sffile) + "\"></property>");
+                            sbcontent.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(sf.StartTime) + "\"></property>");
+                            sbcontent.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(sf.EndTime) + "\"></property>");
                             sbcontent.AppendLine("<property name=\"Volumn\" value=\"" + sf.Volumn + "\"></property>");
-                            sbcontent.AppendLine("<property name=\"Option\" value=\"" + sf.Option + "\"></property>");
+                            sbcontent.AppendLine("<property name=\"Option\" value=\"" + SecurityElement.Escape(sf.Option) + "\"></property>");
                             sbcontent.AppendLine("</object>");
                         }
                     }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using System.Linq;
+using System.Security;
 using System.Text;
 
 using System.Windows.Forms;
@@ -125,15 +126,15 @@ namespace MyWinFormLib.files
                         sbApplication.AppendLine("<object type=\"ClientLib.exe.ClientExeFiles,ClientLib\">");
                         if (!string.IsNullOrEmpty(objid))
                         {
-                            sbIdeFile.AppendLine("<File name=\"" + folder + "/" + objid + "\"></File>");
-                            sbApplication.AppendLine("<property name=\"FilePath\" value=\"" + folder + "/" + objid + "\"></property>");
+                            sbIdeFile.AppendLine("<File name=\"" + SecurityElement.Escape(folder + "/" + objid) + "\"></File>");
+                            sbApplication.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(folder + "/" + objid) + "\"></property>");
                         }
 
-                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + objVideo.StartTime + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + objVideo.EndTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(objVideo.StartTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(objVideo.EndTime) + "\"></property>");
 
-                        sbApplication.AppendLine("<property name=\"Param\" value=\"" + objVideo.Param + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"ExePath\" value=\"" + objVideo.Exepath + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Param\" value=\"" + SecurityElement.Escape(objVideo.Param) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"ExePath\" value=\"" + SecurityElement.Escape(objVideo.Exepath) + "\"></property>");
 
 
 
@@ -210,13 +211,13 @@ namespace MyWinFormLib.files
                             {
                                 objLists.Add(folder + "/" + objid);
                             }
-                            sbApplication.AppendLine("<property name=\"FilePath\" value=\"" + folder + "/" + objid + "\"></property>");
+                            sbApplication.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(folder + "/" + objid) + "\"></property>");
                         }
-                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + objVideo.StartTime + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + objVideo.EndTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(objVideo.StartTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(objVideo.EndTime) + "\"></property>");
 
-                        sbApplication.AppendLine("<property name=\"Param\" value=\"" + objVideo.Param + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"ExePath\" value=\"" + objVideo.Exepath + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Param\" value=\"" + SecurityElement.Escape(objVideo.Param) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"ExePath\" value=\"" + SecurityElement.Escape(objVideo.Exepath) + "\"></property>");
 
 
 

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
 using System.Text;
 using MyWinFormLib.objs;
 using System.Drawing.Design;
@@ -80,11 +81,11 @@ namespace MyWinFormLib.files
                             //Files/ images/第二题/
                             if (u.SavePath.EndsWith("/") || u.SavePath.EndsWith("\\"))
                             {
-                                xmlBuild.AppendLine("<File name=\"" + u.SavePath + s + "\"></File>");
+                                xmlBuild.AppendLine("<File name=\"" + SecurityElement.Escape(u.SavePath + s) + "\"></File>");
                             }
                             else
                             {
-                                xmlBuild.AppendLine("<File name=\"" + u.SavePath + "/" + s + "\"></File>");
+                                xmlBuild.AppendLine("<File name=\"" + SecurityElement.Escape(u.SavePath + "/" + s) + "\"></File>");
                             }
                         }
                     }

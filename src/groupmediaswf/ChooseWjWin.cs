@@ -28,10 +28,9 @@ namespace MyWinFormLib.groupmediaswf
             IList<CkNames> list = new List<CkNames>();
             foreach (String f in files) {
                 CkNames ck = new CkNames();
-                // A name counts as ticked when it occurs anywhere inside wjs, as a substring
-                // rather than as a whole comma-separated item.
+                // A name counts as ticked when it is one of the comma-separated items of wjs.
                 if (!string.IsNullOrEmpty(wjs)) {
-                   if (wjs.IndexOf(f) >= 0) {
+                   if (Array.IndexOf(wjs.Split(','), f) >= 0) {
                         ck.isck = "1";
                     }else{
                         ck.isck = "0";//没有选中

@@ -82,6 +82,7 @@ namespace MyWinFormLib.groupmediaswf
 			}
             ListMediaSwfWin mediaswfWin = new ListMediaSwfWin(fList.ElementAt(index).Files,filter , new AddFilesOver(AddFilesOver), winid);
             mediaswfWin.ShowDialog();				
+            mediaswfWin.Dispose();
 		}
 		
         private void AddFilesOver(IList<ListMediaSwf> list)

@@ -65,7 +65,21 @@ namespace MyWinFormLib.groupmediaswf
                 return;
             }
 
-            if (!string.IsNullOrEmpty(cb_volumn.Text) && int.Parse(cb_volumn.Text) > 100)
+            int playcount;
+            if (!int.TryParse(tb_playcount.Text, out playcount))
+            {
+                this.label4.Text = "请输入播放次数...";
+                this.tb_playcount.Focus();
+                return;
+            }
+            int volumn;
+            if (!int.TryParse(cb_volumn.Text, out volumn))
+            {
+                this.label4.Text = "请选择或输入声音比例...";
+                this.cb_volumn.Focus();
+                return;
+            }
+            if (volumn > 100)
             {
                 this.label4.Text = "声音比例大小不能超过100...";
                 return;
@@ -76,8 +90,8 @@ namespace MyWinFormLib.groupmediaswf
                 ListMediaSwf lm = new ListMediaSwf();
                 lm.FilePath = filepath;
                 lm.PlayTime = playtime;
-                lm.PlayCount = int.Parse(tb_playcount.Text);
-                lm.Volumn = int.Parse(cb_volumn.Text);
+                lm.PlayCount = playcount;
+                lm.Volumn = volumn;
                 lm.Imgfiles = tb_imgfiles.Text;
                 lm.Filter = filter;
                 fList_det.Add(lm);
@@ -89,8 +103,8 @@ namespace MyWinFormLib.groupmediaswf
                     ListMediaSwf lm = fList_det[index];
                     lm.FilePath = filepath;
                     lm.PlayTime = playtime;
-                    lm.PlayCount = int.Parse(tb_playcount.Text);
-                    lm.Volumn = int.Parse(cb_volumn.Text);
+                    lm.PlayCount = playcount;
+                    lm.Volumn = volumn;
                     lm.Imgfiles = tb_imgfiles.Text;
                 }
             }

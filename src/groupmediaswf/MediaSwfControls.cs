@@ -5,6 +5,7 @@ using MyWinFormLib.objs;
 using MyWinFormLib.files;
 using System.ComponentModel;
 using System.Drawing.Design;
+using System.Security;
 using System.Text;
 using MyWinFormLib.gloabs;
 
@@ -94,17 +95,17 @@ namespace MyWinFormLib.groupmediaswf {
                 foreach (GroupMediaSwf gi in flist) {
                     if (gi.Files != null && gi.Files.Length > 0) {
                         sbSubFile.AppendLine(@"<object type=""ClientLib.groupmedia.ClientGroupMediaSwf,ClientLib"">");
-                        sbSubFile.AppendLine(@"<property name=""StartTime"" value=""" + gi.StartTime + @"""></property>");
-                        sbSubFile.AppendLine(@"<property name=""EndTime"" value=""" + gi.EndTime + @"""></property>");
+                        sbSubFile.AppendLine(@"<property name=""StartTime"" value=""" + SecurityElement.Escape(gi.StartTime) + @"""></property>");
+                        sbSubFile.AppendLine(@"<property name=""EndTime"" value=""" + SecurityElement.Escape(gi.EndTime) + @"""></property>");
                         sbSubFile.AppendLine(@"<property name=""GList"">");
                         sbSubFile.AppendLine(@"<list element-type=""ClientLib.groupmedia.ClientListGroupMediaSwf,ClientLib"">");
                         foreach (ListMediaSwf gif in gi.Files) {
                             string filePath = SaveOrSkipFiles.SaveFiles(gif.FilePath, prefixFolder, saveFs);
                             if (!string.IsNullOrEmpty(filePath)) {
-                                sbFile.AppendLine(@"<File name=""" + prefixFolder + @"/" + filePath + @"""></File>" + "\r");
+                                sbFile.AppendLine(@"<File name=""" + SecurityElement.Escape(prefixFolder + @"/" + filePath) + @"""></File>" + "\r");
                                 sbSubFile.AppendLine(@"<object type=""ClientLib.groupmedia.ClientListGroupMediaSwf,ClientLib"">");
-                                sbSubFile.AppendLine(@"<property name=""FilePath"" value=""" + prefixFolder + @"/" + filePath + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + gif.PlayTime + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""FilePath"" value=""" + SecurityElement.Escape(prefixFolder + @"/" + filePath) + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + SecurityElement.Escape(gif.PlayTime) + @"""></property>");
                                 sbSubFile.AppendLine(@"<property name=""PlayCount"" value=""" + gif.PlayCount + @"""></property>");
                                 sbSubFile.AppendLine(@"<property name=""Volumn"" value=""" + gif.Volumn + @"""></property>");
                                 sbSubFile.AppendLine(@"</object>");
@@ -118,7 +119,7 @@ namespace MyWinFormLib.groupmediaswf {
             }
 
             if (sbFile.Length > 0) {
-                sbFile.Insert(0, @"<Folder name=""" + sbFileName + @""" type=""folder"">" + "\r\n");
+                sbFile.Insert(0, @"<Folder name=""" + SecurityElement.Escape(sbFileName) + @""" type=""folder"">" + "\r\n");
                 sbFile.AppendLine(@"</Folder>");
             }
 
@@ -184,9 +185,9 @@ namespace MyWinFormLib.groupmediaswf {
                 foreach (GroupMediaSwf gi in flist) {
                     if (gi.Files != null && gi.Files.Length > 0) {
                         sbSubFile.AppendLine(@"<object type=""ClientLib.groupmedia.ClientGroupMediaSwf,ClientLib"">");
-                        sbSubFile.AppendLine(@"<property name=""StartTime"" value=""" + gi.StartTime + @"""></property>");
-                        sbSubFile.AppendLine(@"<property name=""EndTime"" value=""" + gi.EndTime + @"""></property>");
-                        sbSubFile.AppendLine(@"<property name=""IsSj"" value=""" + gi.IsSj + @"""></property>");
+                        sbSubFile.AppendLine(@"<property name=""StartTime"" value=""" + SecurityElement.Escape(gi.StartTime) + @"""></property>");
+                        sbSubFile.AppendLine(@"<property name=""EndTime"" value=""" + SecurityElement.Escape(gi.EndTime) + @"""></property>");
+                        sbSubFile.AppendLine(@"<property name=""IsSj"" value=""" + SecurityElement.Escape(gi.IsSj) + @"""></property>");
                         sbSubFile.AppendLine(@"<property name=""GList"">");
                         sbSubFile.AppendLine(@"<list element-type=""ClientLib.groupmedia.ClientListGroupMediaSwf,ClientLib"">");
                         foreach (ListMediaSwf gif in gi.Files) {
@@ -196,8 +197,8 @@ namespace MyWinFormLib.groupmediaswf {
                                     lsFile.Add(prefixFolder + @"/" + filePath);
                                 }
                                 sbSubFile.AppendLine(@"<object type=""ClientLib.groupmedia.ClientListGroupMediaSwf,ClientLib"">");
-                                sbSubFile.AppendLine(@"<property name=""FilePath"" value=""" + prefixFolder + @"/" + filePath + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + gif.PlayTime + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""FilePath"" value=""" + SecurityElement.Escape(prefixFolder + @"/" + filePath) + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + SecurityElement.Escape(gif.PlayTime) + @"""></property>");
                                 sbSubFile.AppendLine(@"<property name=""PlayCount"" value=""" + gif.PlayCount + @"""></property>");
                                 sbSubFile.AppendLine(@"<property name=""Volumn"" value=""" + gif.Volumn + @"""></property>");
                                 if (!string.IsNullOrEmpty(gif.Imgfiles)) {
@@ -207,7 +208,7 @@ namespace MyWinFormLib.groupmediaswf {
                                     for (int i = 1; i < imgf.Length; i++)
                                         imgFiles = imgFiles + @",GroupImage/" + imgf[i];
 
-                                    sbSubFile.AppendLine(@"<property name=""ImgFiles"" value=""" + imgFiles + @"""></property>");
+                                    sbSubFile.AppendLine(@"<property name=""ImgFiles"" value=""" + SecurityElement.Escape(imgFiles) + @"""></property>");
                                 }
                                 sbSubFile.AppendLine(@"</object>");
                             }

@@ -105,6 +105,7 @@ namespace MyWinFormLib.muti
             //增加文件
 			ListMutiWin lw = new ListMutiWin(fList[index].Files,filter,new AddMutiFilesOver(AddFilesOver));
 			lw.ShowDialog();
+			lw.Dispose();
         }
 		//文件增加完成
 		private void AddFilesOver(IList<ListMutiFiles> list){

@@ -53,7 +53,14 @@ namespace MyWinFormLib.muti
                 return;
             }
 
-            if (!string.IsNullOrEmpty(cb_volumn.Text) && int.Parse(cb_volumn.Text) > 100)
+            int volumn;
+            if (!int.TryParse(cb_volumn.Text, out volumn))
+            {
+                this.label4.Text = "请选择或输入声音比例...";
+                this.cb_volumn.Focus();
+                return;
+            }
+            if (volumn > 100)
             {
                 this.label4.Text = "声音比例大小不能超过100...";
                 return;
@@ -65,7 +72,7 @@ namespace MyWinFormLib.muti
                 lf.FilePath = filepath;
                 lf.PlayTime = playtime;
                 lf.Option = this.cb_jrfs.Text;
-                lf.Volumn = int.Parse(cb_volumn.Text);
+                lf.Volumn = volumn;
                 lf.FileType = this.cb_filetype.Text;
                 lf.Filter = filter;
                 fList.Add(lf);
@@ -78,7 +85,7 @@ namespace MyWinFormLib.muti
                     lf.FilePath = filepath;
                     lf.PlayTime = playtime;
                     lf.Option = this.cb_jrfs.Text;
-                    lf.Volumn = int.Parse(cb_volumn.Text);
+                    lf.Volumn = volumn;
                     lf.FileType = this.cb_filetype.Text;
                 }
             }

@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Linq;
 using MyWinFormLib.objs;
+using System.Security;
 using System.Text;
 namespace MyWinFormLib.muti
 {
@@ -93,8 +94,8 @@ namespace MyWinFormLib.muti
 					// writes an empty GList.
 					if(item.Files!=null && item.Files.Length>0){
 						group.AppendLine("<object type=\"ClientLib.muti.ClientGroupMuti,ClientLib\">");
-						group.AppendLine("<property name=\"StartTime\" value=\""+item.StartTime+"\"></property>");
-						group.AppendLine("<property name=\"EndTime\" value=\""+item.EndTime+"\"></property>");
+						group.AppendLine("<property name=\"StartTime\" value=\""+SecurityElement.Escape(item.StartTime)+"\"></property>");
+						group.AppendLine("<property name=\"EndTime\" value=\""+SecurityElement.Escape(item.EndTime)+"\"></property>");
 						group.AppendLine("<property name=\"GList\">");
 						group.AppendLine("<list element-type=\"ClientLib.muti.ClientListGroupMuti,ClientLib\">");
 						foreach (var itemf in item.Files) {
@@ -102,13 +103,13 @@ namespace MyWinFormLib.muti
 							// GroupMuti/a.mp4. An empty result drops the file from both outputs.
 							string type=SaveOrSkipFiles.SaveFiles(itemf.FilePath,folderTypeName,saveFs);
 							if(!string.IsNullOrEmpty(type)){
-								sb.AppendLine("<File name=\""+folderTypeName+"/"+type+"\"></File>\r");
+								sb.AppendLine("<File name=\""+SecurityElement.Escape(folderTypeName+"/"+type)+"\"></File>\r");
 								group.AppendLine("<object type=\"ClientLib.muti.ClientListGroupMuti,ClientLib\">");
-								group.AppendLine("<property name=\"FilePath\" value=\""+folderTypeName+"/"+type+"\"></property>");
-								group.AppendLine("<property name=\"PlayTime\" value=\""+itemf.PlayTime+"\"></property>");
-								group.AppendLine("<property name=\"Option\" value=\""+itemf.Option+"\"></property>");
+								group.AppendLine("<property name=\"FilePath\" value=\""+SecurityElement.Escape(folderTypeName+"/"+type)+"\"></property>");
+								group.AppendLine("<property name=\"PlayTime\" value=\""+SecurityElement.Escape(itemf.PlayTime)+"\"></property>");
+								group.AppendLine("<property name=\"Option\" value=\""+SecurityElement.Escape(itemf.Option)+"\"></property>");
 								group.AppendLine("<property name=\"Volumn\" value=\""+itemf.Volumn+"\"></property>");
-								group.AppendLine("<property name=\"FileType\" value=\""+itemf.FileType+"\"></property>");
+								group.AppendLine("<property name=\"FileType\" value=\""+SecurityElement.Escape(itemf.FileType)+"\"></property>");
 								group.AppendLine("</object>");
 							}
 						}
@@ -121,7 +122,7 @@ namespace MyWinFormLib.muti
 			if(sb.Length>0){
 				// Wrapping happens after the loop, so the Folder element appears only when at
 				// least one file entry exists.
-				sb.Insert(0,"<Folder name=\""+groupTypeName+"\" type=\"folder\">\r\n");
+				sb.Insert(0,"<Folder name=\""+SecurityElement.Escape(groupTypeName)+"\" type=\"folder\">\r\n");
 				sb.AppendLine("</Folder>");
 			}
 			if(group.Length>0){
@@ -175,8 +176,8 @@ namespace MyWinFormLib.muti
 				foreach (var item in flist) {
 					if(item.Files!=null && item.Files.Length>0){
 						group.AppendLine("<object type=\"ClientLib.muti.ClientGroupMuti,ClientLib\">");
-						group.AppendLine("<property name=\"StartTime\" value=\""+item.StartTime+"\"></property>");
-						group.AppendLine("<property name=\"EndTime\" value=\""+item.EndTime+"\"></property>");
+						group.AppendLine("<property name=\"StartTime\" value=\""+SecurityElement.Escape(item.StartTime)+"\"></property>");
+						group.AppendLine("<property name=\"EndTime\" value=\""+SecurityElement.Escape(item.EndTime)+"\"></property>");
 						group.AppendLine("<property name=\"GList\">");
 						group.AppendLine("<list element-type=\"ClientLib.muti.ClientListGroupMuti,ClientLib\">");
 						foreach (var itemf in item.Files) {
@@ -187,11 +188,11 @@ namespace MyWinFormLib.muti
 								if(!values.Contains(folderTypeName+"/"+type))
 									values.Add(folderTypeName+"/"+type);
 								group.AppendLine("<object type=\"ClientLib.muti.ClientListGroupMuti,ClientLib\">");
-								group.AppendLine("<property name=\"FilePath\" value=\""+folderTypeName+"/"+type+"\"></property>");
-								group.AppendLine("<property name=\"PlayTime\" value=\""+itemf.PlayTime+"\"></property>");
-								group.AppendLine("<property name=\"Option\" value=\""+itemf.Option+"\"></property>");
+								group.AppendLine("<property name=\"FilePath\" value=\""+SecurityElement.Escape(folderTypeName+"/"+type)+"\"></property>");
+								group.AppendLine("<property name=\"PlayTime\" value=\""+SecurityElement.Escape(itemf.PlayTime)+"\"></property>");
+								group.AppendLine("<property name=\"Option\" value=\""+SecurityElement.Escape(itemf.Option)+"\"></property>");
 								group.AppendLine("<property name=\"Volumn\" value=\""+itemf.Volumn+"\"></property>");
-								group.AppendLine("<property name=\"FileType\" value=\""+itemf.FileType+"\"></property>");
+								group.AppendLine("<property name=\"FileType\" value=\""+SecurityElement.Escape(itemf.FileType)+"\"></property>");
 								group.AppendLine("</object>");
 							}
 						}

@@ -1,6 +1,6 @@
 /*
  * Converts ExeFile values for a property grid. It lists their properties for expansion, sorted by
- * name through PropertyOrder pairs. It also turns an ExeFile into one comma-separated string of
+ * their PropertyOrder values. It also turns an ExeFile into one comma-separated string of
  * path, start time, end time and parameter, and parses that string back. The two conversions
  * round-trip only when no field contains a comma.
  */
@@ -19,7 +19,7 @@ namespace MyWinFormLib.objs
 		}
 		/// <summary>
 		/// Builds the name list the same way as GroupImageFilesConvert: each property is paired
-		/// with its PropertyOrder value or 0, then the names go to Sort in enumeration order.
+		/// with its PropertyOrder value or 0, then the names go to Sort in the pairs' sorted order.
 		/// </summary>
 		public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
 		{
@@ -47,6 +47,7 @@ namespace MyWinFormLib.objs
 				}
 			}
 			
+			arrayList.Sort();
 			ArrayList names = new ArrayList();
 			
 			foreach (PropertyOrderPair propertyOrderPair in arrayList)

@@ -201,6 +201,7 @@ namespace MyWinFormLib.objs
             {
                 this.tb_filepath.Text = dialog.FileName;
             }
+            dialog.Dispose();
         }
 
         private void changeDataSoucre()

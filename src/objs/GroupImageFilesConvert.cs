@@ -1,7 +1,7 @@
 /*
- * Expands an object in a property grid and returns its properties re-sorted by name. Each property
- * is paired with its PropertyOrderAttribute value, or 0 when it has none. The paired names are
- * then handed to Sort.
+ * Expands an object in a property grid and returns its properties sorted by their order. Each
+ * property is paired with its PropertyOrderAttribute value, or 0 when it has none. The pairs are
+ * sorted by that value, then by name, and their names handed to Sort.
  */
 using System;
 using System.Collections;
@@ -49,8 +49,8 @@ namespace MyWinFormLib.objs
 				}
 			}
 			
-			// Names are copied from the pairs in the same order TypeDescriptor enumerated the
-			// properties.
+			// Names are copied from the pairs in their sorted order.
+			arrayList.Sort();
 			ArrayList names = new ArrayList();
 			
 			foreach (PropertyOrderPair propertyOrderPair in arrayList)

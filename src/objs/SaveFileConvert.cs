@@ -28,6 +28,7 @@ namespace MyWinFormLib.objs {
                     orderedNames.Add(new PropertyOrderPair(pd.Name, 0));
                 }
             }
+            orderedNames.Sort();
             ArrayList names = new ArrayList();
             foreach (PropertyOrderPair pop in orderedNames) {
                 names.Add(pop.Name);
@@ -51,7 +52,7 @@ namespace MyWinFormLib.objs {
             if (value is string) {
                 try {
                     string s = (string)value;
-                    string[] ss = s.Split(new char[] { ',' });//将输入的字符串分开进行处理
+                    string[] ss = s.Split(new char[] { ',' }).Select(a => a.Trim()).ToArray();//将输入的字符串分开进行处理
                     if (ss.Length == 2) {
                         return new SaveFiles() { FilePath = ss[0], SavePath = ss[1] };//返回看到的属性值,持久到控件
                     } else {

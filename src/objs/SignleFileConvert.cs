@@ -33,6 +33,7 @@ namespace MyWinFormLib.objs
                 }
             }
 
+            orderedProperties.Sort();
             ArrayList sortArray = new ArrayList();
             foreach (PropertyOrderPair pop in orderedProperties)
             {
@@ -53,7 +54,7 @@ namespace MyWinFormLib.objs
                 try
                 {
                     string s = (string)value;
-                    string[] arrays = s.Split(new char[] { ',' });
+                    string[] arrays = s.Split(new char[] { ',' }).Select(a => a.Trim()).ToArray();
                     if (arrays.Length == 4)
                     {
                         return new SignleFile { FilePath = arrays[0], StartTime = arrays[1], EndTime = arrays[2], Volumn = int.Parse(arrays[3]) };

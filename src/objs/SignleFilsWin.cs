@@ -119,7 +119,14 @@ namespace MyWinFormLib.objs
                 return;
             }
 
-            if (!string.IsNullOrEmpty(cb_volumn.Text) && int.Parse(cb_volumn.Text) > 100)
+            int volumn;
+            if (!int.TryParse(cb_volumn.Text, out volumn))
+            {
+                this.label4.Text = "请选择或输入声音比例...";
+                this.cb_volumn.Focus();
+                return;
+            }
+            if (volumn > 100)
             {
                 this.label4.Text = "声音比例大小不能超过100...";
                 return;
@@ -131,7 +138,7 @@ namespace MyWinFormLib.objs
                 sf.StartTime = stime;
                 sf.EndTime = etime;
                 sf.FilePath = filepath;
-                sf.Volumn = int.Parse(cb_volumn.Text);
+                sf.Volumn = volumn;
                 sf.Filter = filter;
                 sf.Option = this.cb_jrfs.Text;
                 fList.Add(sf);
@@ -145,7 +152,7 @@ namespace MyWinFormLib.objs
                     sf.EndTime = etime;
                     sf.FilePath = filepath;
                     sf.Option = this.cb_jrfs.Text;
-                    sf.Volumn = int.Parse(cb_volumn.Text);
+                    sf.Volumn = volumn;
                 }
             }
             changeDataSoucre();
@@ -219,6 +226,7 @@ namespace MyWinFormLib.objs
             {
                 this.tb_filepath.Text = o.FileName;
             }
+            o.Dispose();
         }
 
         private void changeDataSoucre()

@@ -160,7 +160,6 @@ namespace MyWinFormLib.text
             // 
             // cb_refresh
             // 
-            this.cb_refresh.DataSource = this.ds_all;
             this.cb_refresh.FormattingEnabled = true;
             this.cb_refresh.Location = new System.Drawing.Point(30, 309);
             this.cb_refresh.MaxLength = 5;

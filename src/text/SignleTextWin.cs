@@ -135,10 +135,24 @@ namespace MyWinFormLib.text
                 dt_etime.Focus();
                 return;
             }
+            int speed;
+            if (!int.TryParse(tb_speed.Text, out speed))
+            {
+                label4.Text = "请选择或输入文字滚动速度...";
+                tb_speed.Focus();
+                return;
+            }
+            float refresh;
+            if (!float.TryParse(cb_refresh.Text, out refresh))
+            {
+                label4.Text = "请输入RSS刷新间隔时间...";
+                cb_refresh.Focus();
+                return;
+            }
             if (this.Text.Equals("RSS设置"))
             {
-                string pattern = @"(http://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?)";
-                if (!xo_text.Contains("http://")) xo_text = "http://" + xo_text;
+                string pattern = @"(https?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?)";
+                if (!xo_text.Contains("http://") && !xo_text.Contains("https://")) xo_text = "http://" + xo_text;
                 if (!Regex.IsMatch(xo_text, pattern))
                 {
                     MessageBox.Show("输入正确格式的网址...");
@@ -157,12 +171,12 @@ namespace MyWinFormLib.text
                 st.Text = xo_text;
 
                 st.Option = cb_option.Text;
-                st.Speed = Int32.Parse(tb_speed.Text);
+                st.Speed = speed;
                 st.TextFont = tb_text.Font;
                 st.TextColor = tb_text.ForeColor;
                 st.BackColor = tb_text.BackColor;
                 st.Transparent = cb_trans.Text;
-                st.RefreshTime = float.Parse(cb_refresh.Text);
+                st.RefreshTime = refresh;
                 fList.Add(st);
             }
             else
@@ -175,12 +189,12 @@ namespace MyWinFormLib.text
                     st.Text = xo_text;
 
                     st.Option = cb_option.Text;
-                    st.Speed = Int32.Parse(tb_speed.Text);
+                    st.Speed = speed;
                     st.TextFont = tb_text.Font;
                     st.TextColor = tb_text.ForeColor;
                     st.BackColor = tb_text.BackColor;
                     st.Transparent = cb_trans.Text;
-                    st.RefreshTime = float.Parse(cb_refresh.Text);
+                    st.RefreshTime = refresh;
 
                 }
 

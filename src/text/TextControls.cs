@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 
@@ -41,7 +42,7 @@ namespace MyWinFormLib.text
             string backfontvalue = "";
 
             string nselect = "";
-            nselect = "ClientLib.text.MyClientText";
+            nselect = type == ControlType.Rss ? "ClientLib.text.MyClientRss" : "ClientLib.text.MyClientText";
 
             if (flist.Count > 0)
             {
@@ -57,14 +58,14 @@ namespace MyWinFormLib.text
                         sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(objx.Text) + "\"></property>");
 
 
-                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + objx.StartTime + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + objx.EndTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(objx.StartTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(objx.EndTime) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Fontx\" value=\"" + fontvalue + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Colorx\" value=\"" + colorvalue + "\"></property>");
                         sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backfontvalue + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + objx.Option + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + SecurityElement.Escape(objx.Option) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Speed\" value=\"" + objx.Speed + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + objx.Transparent + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + SecurityElement.Escape(objx.Transparent) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + objx.RefreshTime + "\"></property>");
                         sbApplication.AppendLine("</object>");
                     }
@@ -73,7 +74,7 @@ namespace MyWinFormLib.text
 
             if (sbApplication.Length > 0)
             {
-                ref_id = "Text_" + flag;
+                ref_id = (type == ControlType.Rss ? "Rss_" : "Text_") + flag;
                 sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + nselect + ",ClientLib\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.text.ClientSignleText,ClientLib\">");
                 sbApplication.AppendLine("</list>\r\n</property>");
                 sbApplication.Append(GetNormalProperty());
@@ -146,14 +147,14 @@ namespace MyWinFormLib.text
                         sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(objx.Text) + "\"></property>");
 
 
-                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + objx.StartTime + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + objx.EndTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(objx.StartTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(objx.EndTime) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Fontx\" value=\"" + fontvalue + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Colorx\" value=\"" + colorvalue + "\"></property>");
                         sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backfontvalue + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + objx.Option + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + SecurityElement.Escape(objx.Option) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Speed\" value=\"" + objx.Speed + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + objx.Transparent + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + SecurityElement.Escape(objx.Transparent) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + objx.RefreshTime + "\"></property>");
                         sbApplication.AppendLine("</object>");
                     }
@@ -220,14 +221,14 @@ namespace MyWinFormLib.text
                         sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(objx.Text) + "\"></property>");
 
 
-                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + objx.StartTime + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + objx.EndTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(objx.StartTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(objx.EndTime) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Fontx\" value=\"" + fontvalue + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Colorx\" value=\"" + colorvalue + "\"></property>");
                         sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backfontvalue + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + objx.Option + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + SecurityElement.Escape(objx.Option) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Speed\" value=\"" + objx.Speed + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + objx.Transparent + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + SecurityElement.Escape(objx.Transparent) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + objx.RefreshTime + "\"></property>");
                         sbApplication.AppendLine("</object>");
                     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Linq;
+using System.Security;
 using System.Text;
 
 namespace MyWinFormLib.urls
@@ -47,8 +48,8 @@ namespace MyWinFormLib.urls
                    {
                        appContent.AppendLine("<object type=\"ClientLib.urls.ClientSignleUrl,ClientLib\">");
                        appContent.AppendLine("<property name=\"Url\" value=\"" + GlobalValue.EncodeString(dal.Url) + "\"></property>");
-                       appContent.AppendLine("<property name=\"StartTime\" value=\"" + dal.StartTime + "\"></property>");
-                       appContent.AppendLine("<property name=\"EndTime\" value=\"" + dal.EndTime + "\"></property>");
+                       appContent.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(dal.StartTime) + "\"></property>");
+                       appContent.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(dal.EndTime) + "\"></property>");
                        appContent.AppendLine("<property name=\"Volumn\" value=\"" + dal.Volumn + "\"></property>");
                        appContent.AppendLine("<property name=\"IsUseTools\" value=\"" + dal.IsUseTools + "\"></property>");
                        appContent.AppendLine("</object>");
@@ -87,8 +88,8 @@ namespace MyWinFormLib.urls
                    {
                        appContent.AppendLine("<object type=\"ClientLib.urls.ClientSignleUrl,ClientLib\">");
                        appContent.AppendLine("<property name=\"Url\" value=\"" + GlobalValue.EncodeString(dal.Url) + "\"></property>");
-                       appContent.AppendLine("<property name=\"StartTime\" value=\"" + dal.StartTime + "\"></property>");
-                       appContent.AppendLine("<property name=\"EndTime\" value=\"" + dal.EndTime + "\"></property>");
+                       appContent.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(dal.StartTime) + "\"></property>");
+                       appContent.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(dal.EndTime) + "\"></property>");
                        appContent.AppendLine("<property name=\"Volumn\" value=\"" + dal.Volumn + "\"></property>");
                        appContent.AppendLine("<property name=\"IsUseTools\" value=\"" + dal.IsUseTools + "\"></property>");
                        appContent.AppendLine("</object>");

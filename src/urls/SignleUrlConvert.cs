@@ -33,6 +33,7 @@ namespace MyWinFormLib.urls
                 }
             }
 
+            orderedProperties.Sort();
             ArrayList sortArray = new ArrayList();
             foreach (PropertyOrderPair pop in orderedProperties)
             {
@@ -54,7 +55,7 @@ namespace MyWinFormLib.urls
                 try
                 {
                     string s = (string)value;
-                    string[] arrays = s.Split(new char[] { ',' });
+                    string[] arrays = s.Split(new char[] { ',' }).Select(a => a.Trim()).ToArray();
                     if (arrays.Length == 4)
                     {
                         return new SignleUrl { Url = arrays[0], StartTime = arrays[1], EndTime = arrays[2], Volumn = int.Parse(arrays[3]) };

@@ -77,7 +77,14 @@ namespace MyWinFormLib.urls
                 return;
             }
 
-            if (!string.IsNullOrEmpty(cb_volumn.Text) && int.Parse(cb_volumn.Text) > 100)
+            int volumn;
+            if (!int.TryParse(cb_volumn.Text, out volumn))
+            {
+                this.label4.Text = "请选择或输入声音比例...";
+                this.cb_volumn.Focus();
+                return;
+            }
+            if (volumn > 100)
             {
                 this.label4.Text = "声音比例大小不能超过100...";
                 return;
@@ -89,7 +96,7 @@ namespace MyWinFormLib.urls
                 su.Url = url;
                 su.StartTime = stime;
                 su.EndTime = etime;
-                su.Volumn = int.Parse(cb_volumn.Text);
+                su.Volumn = volumn;
                 su.IsUseTools = this.ck_tools.Checked;
                 fList.Add(su);
             }
@@ -101,7 +108,7 @@ namespace MyWinFormLib.urls
                     su.Url = url;
                     su.StartTime = stime;
                     su.EndTime = etime;
-                    su.Volumn = int.Parse(cb_volumn.Text);
+                    su.Volumn = volumn;
                     su.IsUseTools = this.ck_tools.Checked;
                 }
             }

@@ -1,6 +1,7 @@
 /*
  * Tests of the control list item AnyControls: its buttons and picture raise their event kinds to
- * the AnyControlEvent handler (Del after its confirmation box is answered OK), and an invisible
+ * the AnyControlEvent handler (Del after its confirmation box is answered OK, nothing while no
+ * handler is subscribed), and an invisible
  * window is marked 不可见 in red.
  */
 using System.Collections.Generic;
@@ -24,6 +25,8 @@ namespace MyWinFormLib.Tests
                 AnyControls a = new AnyControls(false, "图片", "id1", new Bitmap(4, 4));
                 host.Controls.Add(a);
                 host.Show();
+                // With no handler subscribed yet, a click raises nothing and throws nothing.
+                ((Button)a.Controls.Find("bt_visible", true)[0]).PerformClick();
                 List<AnyControlEnum> got = new List<AnyControlEnum>();
                 a.AnyControlEvent += (s, e) => got.Add(e.Type);
                 // Answers the Del confirmation with its OK button (or closes it, so nothing hangs).

@@ -1,7 +1,8 @@
 /*
  * Dialog tests: GroupImageFileWin, ListMutiWin and ListMediaSwfWin (with ChooseWjWin) reached from
  * their slot dialogs' 增加文件, and SignleUrlsWin through SignleUrlsTypeEditor in a PropertyGrid;
- * each driven through its own controls: add, change, delete, refused input, list handed on by 确定.
+ * each driven through its own controls: add, change, delete, refused input (an emptied volume box
+ * among it), list handed on by 确定.
  */
 using System;
 using System.Collections.Generic;
@@ -93,6 +94,8 @@ namespace MyWinFormLib.Tests
                 {
                     Set(d, "bt_add", "tb_filepath", "a.jpg", "tb_playtime", "5", "cb_jrfs", "左", "cb_filetype", "图片文件");
                     Set(d, "bt_add", "tb_filepath", "b.mp4", "tb_playtime", "60", "cb_volumn", "50", "cb_filetype", "视频文件");
+                    Set(d, "bt_add", "tb_filepath", "x.mp4", "cb_volumn", "");
+                    Assert.Equal("请选择或输入声音比例...", Msg(d));
                     Assert.Equal("a.jpg,b.mp4", Col(d));
                     Row(d, 1); Set(d, "bt_change", "tb_filepath", "c.mp4", "cb_volumn", "200");
                     Assert.Equal("声音比例大小不能超过100...", Msg(d));
@@ -115,7 +118,7 @@ namespace MyWinFormLib.Tests
         public void ListMediaSwfWin_FromGroupMediaSwfWin_EditsFilesAndChoosesImgfilesInChooseWjWin()
         {
             string asked = null;
-            GlKjEventsHandler all = t => { asked = t; return "a.jpg,b.jpg,c.jpg"; };
+            GlKjEventsHandler all = t => { asked = t; return "a.jpg,ba.jpg,c.jpg"; };
             GloabValues.getAllFiles += all;
             try
             {
@@ -129,17 +132,25 @@ namespace MyWinFormLib.Tests
                         Set(d, "bt_add", "tb_filepath", "b.swf", "tb_playtime", "20", "tb_playcount", "3", "cb_volumn", "100");
                         Set(d, "bt_add", "tb_filepath", "x.swf", "cb_volumn", "150");
                         Assert.Equal("声音比例大小不能超过100...", Msg(d));
+                        Set(d, "bt_add", "cb_volumn", "");
+                        Assert.Equal("请选择或输入声音比例...", Msg(d));
+                        Set(d, "bt_add", "tb_playcount", "");
+                        Assert.Equal("请输入播放次数...", Msg(d));
                         Assert.Equal("a.swf,b.swf", Col(d));
                         Row(d, 1);
                         OnDialog<ChooseWjWin>(w =>
                         {
                             Assert.Equal("0,0,0", Col(w, "dg_wjs"));
-                            Assert.Equal("a.jpg,b.jpg,c.jpg", Col(w, "dg_wjs", 1));
+                            Assert.Equal("a.jpg,ba.jpg,c.jpg", Col(w, "dg_wjs", 1));
                             C<DataGridView>(w, "dg_wjs").Rows[1].Cells["isck"].Value = "1";
                             Click(w, "bt_ok");
                         });
                         Click(d, "bt_imgfiles");
-                        Assert.Equal("b.jpg", C<TextBox>(d, "tb_imgfiles").Text);
+                        Assert.Equal("ba.jpg", C<TextBox>(d, "tb_imgfiles").Text);
+                        // Opened again, only the chosen name is ticked, not a.jpg that lies inside it.
+                        OnDialog<ChooseWjWin>(w => { Assert.Equal("0,1,0", Col(w, "dg_wjs")); Click(w, "bt_cancel"); });
+                        Click(d, "bt_imgfiles");
+                        Rethrow();
                         Set(d, "bt_change", "tb_filepath", "c.swf");
                         Assert.Equal("a.swf,c.swf", Col(d));
                         Row(d, 0); Click(d, "bt_del");
@@ -152,7 +163,7 @@ namespace MyWinFormLib.Tests
                     Rethrow();
                     Assert.Equal("win7", asked);
                     ListMediaSwf f = host.fList[0].Files.Single();
-                    Assert.Equal(new object[] { "c.swf", "20", 3, 100, "b.jpg", "媒体|*.*" }, new object[] { f.FilePath, f.PlayTime, f.PlayCount, f.Volumn, f.Imgfiles, f.Filter });
+                    Assert.Equal(new object[] { "c.swf", "20", 3, 100, "ba.jpg", "媒体|*.*" }, new object[] { f.FilePath, f.PlayTime, f.PlayCount, f.Volumn, f.Imgfiles, f.Filter });
                 }
             }
             finally { GloabValues.getAllFiles -= all; }
@@ -188,6 +199,8 @@ namespace MyWinFormLib.Tests
                     Assert.Equal("开始时间不能大于结束时间.......", Msg(d));
                     Row(d, 1); Set(d, "bt_change", "tb_url", "http://c", "cb_volumn", "101");
                     Assert.Equal("声音比例大小不能超过100...", Msg(d));
+                    Set(d, "bt_change", "cb_volumn", "");
+                    Assert.Equal("请选择或输入声音比例...", Msg(d));
                     Set(d, "bt_change", "cb_volumn", "60");
                     Assert.Equal("http://a,http://c", Col(d));
                     Row(d, 0); Click(d, "bt_del");

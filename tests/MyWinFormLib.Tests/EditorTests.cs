@@ -267,6 +267,41 @@ public class EditorTests : IDisposable
         DeleteSelectedLastRow(new MyText(), (f, text) => { C(f, "tb_text").Text = text; Click(f, "bt_add"); });
     }
 
+    // An emptied number box gives a message; an https feed address is taken as it is, and what the
+    // refresh box offers leaves the selected row where it is.
+    [Fact]
+    public void SignleDialogs_RefuseEmptyNumbersAndTakeHttpsFeeds()
+    {
+        GridItem item = Item(new MySound(), "Files");
+        EditModal(item, item.Value, f =>
+        {
+            C(f, "cb_volumn").Text = "";
+            AddPath(f, "a.mp3");
+            Assert.Equal("请选择或输入声音比例...", C(f, "label4").Text);
+            Click(f, "bt_cancel");
+        });
+        item = Item(new MyRss(), "Files");
+        var r = (SignleText[])EditModal(item, item.Value, f =>
+        {
+            C(f, "tb_text").Text = "https://a.cn/rss";
+            C(f, "tb_speed").Text = "";
+            Click(f, "bt_add");
+            Assert.Equal("请选择或输入文字滚动速度...", C(f, "label4").Text);
+            C(f, "tb_speed").Text = "50";
+            Click(f, "bt_add");
+            Click(f, "bt_add");
+            var dg = (DataGridView)C(f, "dg_all");
+            dg.CurrentCell = dg.Rows[0].Cells[0];
+            var cb = (ComboBox)C(f, "cb_refresh");
+            for (int i = 0; i < cb.Items.Count; i++) cb.SelectedIndex = i;
+            cb.Text = "30";
+            Click(f, "bt_change");
+            Click(f, "bt_ok");
+        });
+        Assert.Equal(new[] { "https://a.cn/rss", "https://a.cn/rss" }, r.Select(t => t.Text));
+        Assert.Equal(new[] { 30f, 240f }, r.Select(t => t.RefreshTime));
+    }
+
     static string Kjs(string type) { return "7,Video;8,Clock"; }
 
     [Fact]

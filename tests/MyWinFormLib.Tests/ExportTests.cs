@@ -1,13 +1,15 @@
 /*
  * Export tests: every window base class exports its items through both getApplicationFilesAndContent
  * overloads (files copied into Files/<folder>, folder listing or dictionary, client XML, id), and
- * SaveOrSkipFiles' modes 全部覆盖 and 跳过已有 with what showSaveMsg reports.
+ * SaveOrSkipFiles' modes 全部覆盖 and 跳过已有 with what showSaveMsg reports. Names with & and ' are
+ * written escaped.
  */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MyWinFormLib.files;
@@ -69,7 +71,8 @@ namespace MyWinFormLib.Tests
                 Assert.Contains("<property name=\"" + p + "\" />", (string)xml);
         }
 
-        static string Prop(string name, object value) { return "<property name=\"" + name + "\" value=\"" + value + "\"></property>"; }
+        static string Prop(string name, object value) { return "<property name=\"" + name + "\" value=\"" + SecurityElement.Escape(value.ToString()) + "\"></property>"; }
+        static string FileTag(string rel) { return "<File name=\"" + SecurityElement.Escape(rel) + "\"></File>"; }
         static int Count(object s, string part) { return Regex.Matches((string)s, Regex.Escape(part)).Count; }
         void AssertCopied(string folder, string src) { Assert.Equal(File.ReadAllText(src), File.ReadAllText(Path.Combine(filesDir, folder, Path.GetFileName(src)))); }
 
@@ -88,13 +91,13 @@ namespace MyWinFormLib.Tests
             {
                 SignleControl w = Place((SignleControl)k[0], "W");
                 string folder = (string)k[1], label = (string)k[2], cls = "ClientLib.signlefile." + k[3];
-                string src = Src(folder + ".dat"), rel = folder + "/" + Path.GetFileName(src);
+                string src = Src(folder + "R&B.dat"), rel = folder + "/" + Path.GetFileName(src);
                 w.Files = new[] { new SignleFile(src, "08:00:00", "09:00:00") { Volumn = 40, Option = "左移" }, new SignleFile("", "08:00:00", "09:00:00") };
 
                 string[] r = w.getApplicationFilesAndContent("3", All);
                 AssertCopied(folder, src);
                 Assert.Contains("<Folder name=\"" + label + "\" type=\"folder\">", r[0]);
-                Assert.Equal(1, Count(r[0], "<File name=\"" + rel + "\"></File>"));
+                Assert.Equal(1, Count(r[0], FileTag(rel)));
                 AssertObject(r[1], folder + "_3", cls, r[2]);
                 Assert.Equal(1, Count(r[1], item));
                 foreach (string p in new[] { Prop("FilePath", rel), Prop("StartTime", "08:00:00"), Prop("EndTime", "09:00:00"), Prop("Volumn", 40), Prop("Option", "左移") })
@@ -154,15 +157,15 @@ namespace MyWinFormLib.Tests
             {
                 MediaSwfControls w = Place((MediaSwfControls)k[0], "M");
                 string folder = (string)k[1], label = (string)k[2], cls = "ClientLib.groupmedia." + k[3];
-                string src = Src(folder + ".dat"), rel = folder + "/" + Path.GetFileName(src);
+                string src = Src(folder + "Tom's.dat"), rel = folder + "/" + Path.GetFileName(src);
                 w.Files = new[] { new GroupMediaSwf("08:00:00", "09:00:00", new List<ListMediaSwf> {
-                    new ListMediaSwf { FilePath = src, PlayTime = "10", PlayCount = 2, Volumn = 60, Imgfiles = "a.jpg,b.jpg" },
+                    new ListMediaSwf { FilePath = src, PlayTime = "10", PlayCount = 2, Volumn = 60, Imgfiles = "a&b.jpg,b.jpg" },
                     new ListMediaSwf { FilePath = "" } }) { IsSj = "True" } };
 
                 string[] r = w.getApplicationFilesAndContent("1", All);
                 AssertCopied(folder, src);
                 Assert.Contains("<Folder name=\"M(" + label + ")\" type=\"folder\">", r[0]);
-                Assert.Equal(1, Count(r[0], "<File name=\"" + rel + "\"></File>"));
+                Assert.Equal(1, Count(r[0], FileTag(rel)));
                 AssertObject(r[1], folder + "_1", cls, r[2]);
                 Assert.Equal(1, Count(r[1], item));
                 foreach (string p in new[] { Prop("EndTime", "09:00:00"), Prop("FilePath", rel), Prop("PlayTime", "10"), Prop("PlayCount", 2), Prop("Volumn", 60) })
@@ -173,7 +176,7 @@ namespace MyWinFormLib.Tests
                 Assert.Equal(new[] { rel }, dic[label]);
                 AssertObject(o[1], folder + "_2", cls, o[2]);
                 Assert.Equal(1, Count(o[1], item));
-                foreach (string p in new[] { Prop("IsSj", "True"), Prop("FilePath", rel), Prop("ImgFiles", "GroupImage/a.jpg,GroupImage/b.jpg") })
+                foreach (string p in new[] { Prop("IsSj", "True"), Prop("FilePath", rel), Prop("ImgFiles", "GroupImage/a&b.jpg,GroupImage/b.jpg") })
                     Assert.Contains(p, (string)o[1]);
             }
         }
@@ -182,7 +185,7 @@ namespace MyWinFormLib.Tests
         public void MutiGroupControl_ExportsMuti()
         {
             MyMuti w = Place(new MyMuti(), "X");
-            string src = Src("m.mp4"), rel = "GroupMuti/" + Path.GetFileName(src);
+            string src = Src("R&B.mp4"), rel = "GroupMuti/" + Path.GetFileName(src);
             w.Files = new[] { new GroupMutiFiles { StartTime = "08:00:00", EndTime = "09:00:00", Files = new[] {
                 new ListMutiFiles { FilePath = src, PlayTime = "5", Option = "淡入", Volumn = 30, FileType = "视频文件" },
                 new ListMutiFiles { FilePath = "" } } } };
@@ -191,7 +194,7 @@ namespace MyWinFormLib.Tests
             string[] r = w.getApplicationFilesAndContent("1", All);
             AssertCopied("GroupMuti", src);
             Assert.Contains("<Folder name=\"X(混合文件)\" type=\"folder\">", r[0]);
-            Assert.Equal(1, Count(r[0], "<File name=\"" + rel + "\"></File>"));
+            Assert.Equal(1, Count(r[0], FileTag(rel)));
             AssertObject(r[1], "GroupMuti_1", "ClientLib.muti.MyClientMuti", r[2]);
             Assert.Equal(1, Count(r[1], item));
             foreach (string p in new[] { Prop("StartTime", "08:00:00"), Prop("FilePath", rel), Prop("PlayTime", "5"), Prop("Option", "淡入"), Prop("Volumn", 30), Prop("FileType", "视频文件") })
@@ -256,6 +259,8 @@ namespace MyWinFormLib.Tests
             rss.Files = t.Files;
             r = rss.getApplicationFilesAndContent("1", All);
             AssertObject(r[1], "Rss_1", "ClientLib.text.MyClientRss", r[2]);
+            s = rss.getApplicationFilesAndContent("6", All, "200");
+            AssertObject(s[1], "Rss_6", "ClientLib.text.MyClientRss", s[2]);
             var dic = new Dictionary<string, List<string>>();
             object[] o = rss.getApplicationFilesAndContent("2", All, dic);
             Assert.Empty(dic);
@@ -270,8 +275,8 @@ namespace MyWinFormLib.Tests
             ExeControls w = Place(new ExeControls(), "E");
             string src = Src("p.exe"), rel = "Exe/" + Path.GetFileName(src);
             w.Files = new[] {
-                new ExeFile(src, "08:00:00", "09:00:00", "-x") { IsTitle = true },
-                new ExeFile { FilePath = "", Exepath = "C:/p/run.exe", StartTime = "10:00:00" },
+                new ExeFile(src, "08:00:00", "09:00:00", "-x&y") { IsTitle = true },
+                new ExeFile { FilePath = "", Exepath = "C:/Tom's/run.exe", StartTime = "10:00:00" },
                 new ExeFile { FilePath = "" } };
             string item = "<object type=\"ClientLib.exe.ClientExeFiles,ClientLib\">";
 
@@ -282,7 +287,7 @@ namespace MyWinFormLib.Tests
             AssertObject(r[1], "Exe_1", "ClientLib.exe.MyClientExe", r[2]);
             Assert.Equal(2, Count(r[1], item));
             Assert.Equal(1, Count(r[1], "<property name=\"FilePath\""));
-            foreach (string p in new[] { Prop("FilePath", rel), Prop("Param", "-x"), Prop("IsTitle", true), Prop("ExePath", "C:/p/run.exe"), Prop("StartTime", "10:00:00") })
+            foreach (string p in new[] { Prop("FilePath", rel), Prop("Param", "-x&y"), Prop("IsTitle", true), Prop("ExePath", "C:/Tom's/run.exe"), Prop("StartTime", "10:00:00") })
                 Assert.Contains(p, r[1]);
 
             var dic = new Dictionary<string, List<string>>();
@@ -291,7 +296,7 @@ namespace MyWinFormLib.Tests
             AssertObject(o[1], "Exe_2", "ClientLib.exe.MyClientExe", o[2]);
             Assert.Equal(2, Count(o[1], item));
             Assert.Equal(1, Count(o[1], "<property name=\"FilePath\""));
-            Assert.Contains(Prop("ExePath", "C:/p/run.exe"), (string)o[1]);
+            Assert.Contains(Prop("ExePath", "C:/Tom's/run.exe"), (string)o[1]);
         }
 
         [Fact]
