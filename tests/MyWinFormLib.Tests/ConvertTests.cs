@@ -1,7 +1,7 @@
 /*
  * Tests of the one-line grid converters: an ExeFile, a SignleUrl and a SignleFile typed on one line,
- * through the TypeConverter their classes register, and the order in which the converters list
- * properties.
+ * through the TypeConverter their classes register, a SaveFiles shown on one line, and the order in
+ * which the converters list properties.
  */
 using System;
 using System.ComponentModel;
@@ -47,6 +47,13 @@ namespace MyWinFormLib.Tests
             SignleFile f = new SignleFile("a.mp3", "08:00:00", "18:00:00") { Volumn = 40 };
             SignleFile back = Assert.IsType<SignleFile>(c.ConvertFrom(c.ConvertTo(f, typeof(string))));
             Assert.Equal(new object[] { "a.mp3", "08:00:00", "18:00:00", 40 }, new object[] { back.FilePath, back.StartTime, back.EndTime, back.Volumn });
+        }
+
+        [Fact]
+        public void SaveFileConvertShowsPathAndSavePath()
+        {
+            SaveFiles f = new SaveFiles { FilePath = "c:/a.txt", SavePath = "/srv/up" };
+            Assert.Equal("c:/a.txt, /srv/up", TypeDescriptor.GetConverter(typeof(SaveFiles)).ConvertTo(f, typeof(string)));
         }
 
         // Each converter lists properties by PropertyOrder (0 where none is set); the group image

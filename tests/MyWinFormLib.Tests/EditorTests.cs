@@ -1,7 +1,7 @@
 /*
- * Job 2 through a real PropertyGrid under Xvfb: the grid shows new CustomProperty(window), each
- * editor is called with the grid item as its context, and the dialogs it opens are closed from a
- * timer through their own 确定 / 取消 buttons.
+ * Editor tests through a real PropertyGrid under Xvfb: the grid shows new CustomProperty(window),
+ * each editor is called with the grid item as its context, and the dialogs it opens are closed
+ * from a timer through their own 确定 / 取消 buttons.
  */
 using System;
 using System.ComponentModel;

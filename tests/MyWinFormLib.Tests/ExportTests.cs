@@ -1,8 +1,8 @@
 /*
  * Export tests: every window base class exports its items through both getApplicationFilesAndContent
  * overloads (files copied into Files/<folder>, folder listing or dictionary, client XML, id), and
- * SaveOrSkipFiles' modes 全部覆盖 and 跳过已有 with what showSaveMsg reports. Names with & and ' are
- * written escaped.
+ * SaveOrSkipFiles' modes 全部覆盖, 跳过已有 and 存在询问 with what showSaveMsg reports. Names with &
+ * and ' are written escaped.
  */
 using System;
 using System.Collections.Generic;
@@ -342,6 +342,29 @@ namespace MyWinFormLib.Tests
             Assert.Equal(name, SaveOrSkipFiles.SaveFiles(src, "Image", "全部覆盖"));
             Assert.Equal("two", File.ReadAllText(target));
             Assert.Equal(new[] { "复制文件:" + src, "跳过文件:" + src, "复制文件:" + src }, msgs);
+        }
+
+        [Fact]
+        public void AskModeCopiesNewFileAndReportsIt()
+        {
+            string folder = "asktest" + Guid.NewGuid().ToString("N");
+            string src = Path.Combine(Path.GetTempPath(), folder + ".txt");
+            string dir = Application.StartupPath + "/Files/" + folder;
+            File.WriteAllText(src, "abc");
+            List<object> msgs = new List<object>();
+            SaveOrSkipFiles.showSaveMsg = m => msgs.Add(m);
+            try
+            {
+                Assert.Equal(folder + ".txt", SaveOrSkipFiles.SaveFiles(src, folder, "存在询问"));
+                Assert.Equal("abc", File.ReadAllText(dir + "/" + folder + ".txt"));
+                Assert.Equal(new object[] { "复制文件:" + src }, msgs);
+            }
+            finally
+            {
+                SaveOrSkipFiles.showSaveMsg = null;
+                File.Delete(src);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
         }
     }
 }
