@@ -77,23 +77,23 @@ namespace MyWinFormLib
             StringBuilder sbfile = new StringBuilder();
             StringBuilder sbcontent = new StringBuilder();
             string id = null;
-            string floder = "";
-            string flcname = "";
-            string sbtname = "";
+            string folder = "";
+            string folderName = "";
+            string clientType = "";
             //创建文件保存目录
             switch (type)
             {
-                // Only these six types are exported; any other type leaves floder empty, so the
+                // Only these six types are exported; any other type leaves folder empty, so the
                 // loop is skipped and the method returns two empty strings and a null id.
-                case ControlType.BackImg: floder = "BackImage"; flcname = "背景图片"; sbtname = "ClientLib.signlefile.MyBackImg"; ; break;
-                case ControlType.Jpg: floder = "Image"; flcname = "图片文件"; sbtname = "ClientLib.signlefile.MyClientImage"; ; break;
-                case ControlType.Sound: floder = "Sound"; flcname = "声音文件"; sbtname = "ClientLib.signlefile.MyClientSound"; ; break;
-                case ControlType.Swf: floder = "Swf"; flcname = "Flash文件"; sbtname = "ClientLib.signlefile.MyClientSwf"; ; break;
-                case ControlType.Video: floder = "Video"; flcname = "视频文件"; sbtname = "ClientLib.signlefile.MyClientVideo"; ; break;
-                case ControlType.Ppt: floder = "PPT"; flcname = "PPT文件"; sbtname = "ClientLib.signlefile.MyClientPpt"; ; break;
-                default: floder = ""; break;
+                case ControlType.BackImg: folder = "BackImage"; folderName = "背景图片"; clientType = "ClientLib.signlefile.MyBackImg"; break;
+                case ControlType.Jpg: folder = "Image"; folderName = "图片文件"; clientType = "ClientLib.signlefile.MyClientImage"; break;
+                case ControlType.Sound: folder = "Sound"; folderName = "声音文件"; clientType = "ClientLib.signlefile.MyClientSound"; break;
+                case ControlType.Swf: folder = "Swf"; folderName = "Flash文件"; clientType = "ClientLib.signlefile.MyClientSwf"; break;
+                case ControlType.Video: folder = "Video"; folderName = "视频文件"; clientType = "ClientLib.signlefile.MyClientVideo"; break;
+                case ControlType.Ppt: folder = "PPT"; folderName = "PPT文件"; clientType = "ClientLib.signlefile.MyClientPpt"; break;
+                default: folder = ""; break;
             }
-            if (flist.Count > 0 && !String.IsNullOrEmpty(floder))
+            if (flist.Count > 0 && !String.IsNullOrEmpty(folder))
             {
                 foreach (SignleFile sf in flist)
                 {
@@ -101,13 +101,13 @@ namespace MyWinFormLib
                     {
                         // SaveFiles receives the source path, the folder and saveFs; a null or
                         // empty result skips the file entirely, and a returned name is written as
-                        // floder/name, e.g. a.swf under Swf becomes Swf/a.swf.
-                        string sffile = SaveOrSkipFiles.SaveFiles(sf.FilePath, floder, saveFs);
+                        // folder/name, e.g. a.swf under Swf becomes Swf/a.swf.
+                        string sffile = SaveOrSkipFiles.SaveFiles(sf.FilePath, folder, saveFs);
                         if (!string.IsNullOrEmpty(sffile))
                         {
-                            sbfile.AppendLine("<File name=\"" + SecurityElement.Escape(floder + "/" + sffile) + "\"></File>\r\n");
+                            sbfile.AppendLine("<File name=\"" + SecurityElement.Escape(folder + "/" + sffile) + "\"></File>\r\n");
                             sbcontent.AppendLine("<object type=\"ClientLib.signlefile.ClientSignleFiles,ClientLib\">");
-                            sbcontent.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(floder + "/" + sffile) + "\"></property>");
+                            sbcontent.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(folder + "/" + sffile) + "\"></property>");
                             sbcontent.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(sf.StartTime) + "\"></property>");
                             sbcontent.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(sf.EndTime) + "\"></property>");
                             sbcontent.AppendLine("<property name=\"Volumn\" value=\"" + sf.Volumn + "\"></property>");
@@ -121,17 +121,17 @@ namespace MyWinFormLib
             // inserted in front after the loop so it encloses all File entries.
             if (sbfile.Length > 0)
             {
-                sbfile.Insert(0, "<Folder name=\"" + flcname + "\" type=\"folder\">\r\n");
+                sbfile.Insert(0, "<Folder name=\"" + folderName + "\" type=\"folder\">\r\n");
                 sbfile.AppendLine("</Folder>");
             }
             if (sbcontent.Length > 0)
             {
                 // The id joins folder and flag, e.g. Swf with flag 3 gives Swf_3; it stays null
                 // when no file was exported.
-                id = (floder + "_" + flag);
+                id = (folder + "_" + flag);
                 // Inserted at position 0 after the loop so the object and list opening tags come
                 // before the entries; the closing tags and layout properties follow at the end.
-                sbcontent.Insert(0, "<object id=\"" + id + "\" type=\"" + sbtname + ",ClientLib\">\r\n" +
+                sbcontent.Insert(0, "<object id=\"" + id + "\" type=\"" + clientType + ",ClientLib\">\r\n" +
                     "<property name=\"FList\">\r\n" +
                     "<list element-type=\"ClientLib.signlefile.ClientSignleFiles,ClientLib\">");//添加播放列表
                 sbcontent.AppendLine("</list>\r\n</property>");//添加播放列表结束标签
@@ -146,54 +146,54 @@ namespace MyWinFormLib
         {
             StringBuilder sbcontent = new StringBuilder();
             string id = null;
-            string floder = "";
-            string flcname = "";
-            string sbtname = "";
+            string folder = "";
+            string folderName = "";
+            string clientType = "";
             //创建文件保存目录
             switch (type)
             {
                 // Unlike the other overload, the label includes the window name, e.g. name Lobby
                 // with type Swf gives Lobby(Flash文件), so windows of one type but different names
                 // get separate dictionary entries.
-                case ControlType.BackImg: floder = "BackImage"; flcname = name + "(背景图片)"; sbtname = "ClientLib.signlefile.MyBackImg"; ; break;
-                case ControlType.Jpg: floder = "Image"; flcname = name + "(图片文件)" ; sbtname = "ClientLib.signlefile.MyClientImage"; ; break;
-                case ControlType.Sound: floder = "Sound"; flcname = name + "(声音文件)"; sbtname = "ClientLib.signlefile.MyClientSound"; ; break;
-                case ControlType.Swf: floder = "Swf"; flcname = name + "(Flash文件)"; sbtname = "ClientLib.signlefile.MyClientSwf"; ; break;
-                case ControlType.Video: floder = "Video"; flcname = name + "(视频文件)"; sbtname = "ClientLib.signlefile.MyClientVideo"; ; break;
-                case ControlType.Ppt: floder = "PPT"; flcname = name + "(PPT文件)"; sbtname = "ClientLib.signlefile.MyClientPpt"; ; break;
-                default: floder = ""; flcname = ""; break;
+                case ControlType.BackImg: folder = "BackImage"; folderName = name + "(背景图片)"; clientType = "ClientLib.signlefile.MyBackImg"; break;
+                case ControlType.Jpg: folder = "Image"; folderName = name + "(图片文件)" ; clientType = "ClientLib.signlefile.MyClientImage"; break;
+                case ControlType.Sound: folder = "Sound"; folderName = name + "(声音文件)"; clientType = "ClientLib.signlefile.MyClientSound"; break;
+                case ControlType.Swf: folder = "Swf"; folderName = name + "(Flash文件)"; clientType = "ClientLib.signlefile.MyClientSwf"; break;
+                case ControlType.Video: folder = "Video"; folderName = name + "(视频文件)"; clientType = "ClientLib.signlefile.MyClientVideo"; break;
+                case ControlType.Ppt: folder = "PPT"; folderName = name + "(PPT文件)"; clientType = "ClientLib.signlefile.MyClientPpt"; break;
+                default: folder = ""; folderName = ""; break;
             }
             List<string> subFile;
             // Windows with the same name and type share one list, and an entry is created even
             // when nothing gets exported, including for types that have no folder.
-            if (dicFile.ContainsKey(flcname))
+            if (dicFile.ContainsKey(folderName))
             {
-                subFile = dicFile[flcname];
+                subFile = dicFile[folderName];
             }
             else
             {
                 subFile = new List<string>();
-                dicFile.Add(flcname, subFile);
+                dicFile.Add(folderName, subFile);
             }
 
-            if (flist.Count > 0 && !String.IsNullOrEmpty(floder))
+            if (flist.Count > 0 && !String.IsNullOrEmpty(folder))
             {
                 foreach (SignleFile sf in flist)
                 {
                     if (!String.IsNullOrEmpty(sf.FilePath))
                     {
-                        string sffile = SaveOrSkipFiles.SaveFiles(sf.FilePath, floder, saveFs);
+                        string sffile = SaveOrSkipFiles.SaveFiles(sf.FilePath, folder, saveFs);
                         if (!string.IsNullOrEmpty(sffile))
                         {
                             // A path already in the shared list is not added again, but its
                             // playlist entry is still written, so a file repeated in flist plays
                             // twice while being listed once.
-                            if (!subFile.Contains(floder + "/" + sffile))
+                            if (!subFile.Contains(folder + "/" + sffile))
                             {
-                                subFile.Add(floder + "/" + sffile);
+                                subFile.Add(folder + "/" + sffile);
                             }
                             sbcontent.AppendLine("<object type=\"ClientLib.signlefile.ClientSignleFiles,ClientLib\">");
-                            sbcontent.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(floder + "/" + sffile) + "\"></property>");
+                            sbcontent.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(folder + "/" + sffile) + "\"></property>");
                             sbcontent.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(sf.StartTime) + "\"></property>");
                             sbcontent.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(sf.EndTime) + "\"></property>");
                             sbcontent.AppendLine("<property name=\"Volumn\" value=\"" + sf.Volumn + "\"></property>");
@@ -205,8 +205,8 @@ namespace MyWinFormLib
             }
             if (sbcontent.Length > 0)
             {
-                id = (floder + "_" + flag);
-                sbcontent.Insert(0, "<object id=\"" + id + "\" type=\"" + sbtname + ",ClientLib\">\r\n" +
+                id = (folder + "_" + flag);
+                sbcontent.Insert(0, "<object id=\"" + id + "\" type=\"" + clientType + ",ClientLib\">\r\n" +
                     "<property name=\"FList\">\r\n" +
                     "<list element-type=\"ClientLib.signlefile.ClientSignleFiles,ClientLib\">");//添加播放列表
                 sbcontent.AppendLine("</list>\r\n</property>");//添加播放列表结束标签

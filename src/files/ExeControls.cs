@@ -98,17 +98,17 @@ namespace MyWinFormLib.files
             string ref_id = null;
 
 
-            string nselect = "ClientLib.exe.MyClientExe,ClientLib";
+            string clientType = "ClientLib.exe.MyClientExe,ClientLib";
             string folder = "";
 
-            string ndesc = "";
+            string folderName = "";
 
             switch (type)
             {
                 case ControlType.Exe:
                     folder = "Exe";
 
-                    ndesc = "可执行文件";
+                    folderName = "可执行文件";
                     break;
 
             }
@@ -118,28 +118,28 @@ namespace MyWinFormLib.files
 
             if (flist.Count > 0 && !string.IsNullOrEmpty(folder))
             {
-                foreach (ExeFile objVideo in flist)
+                foreach (ExeFile exeFile in flist)
                 {
-                    if (!string.IsNullOrEmpty(objVideo.FilePath) || !string.IsNullOrEmpty(objVideo.Exepath))
+                    if (!string.IsNullOrEmpty(exeFile.FilePath) || !string.IsNullOrEmpty(exeFile.Exepath))
                     {
-                        string objid = SaveOrSkipFiles.SaveFiles(objVideo.FilePath, folder, saveFs);
+                        string fileName = SaveOrSkipFiles.SaveFiles(exeFile.FilePath, folder, saveFs);
                         sbApplication.AppendLine("<object type=\"ClientLib.exe.ClientExeFiles,ClientLib\">");
-                        if (!string.IsNullOrEmpty(objid))
+                        if (!string.IsNullOrEmpty(fileName))
                         {
-                            sbIdeFile.AppendLine("<File name=\"" + SecurityElement.Escape(folder + "/" + objid) + "\"></File>");
-                            sbApplication.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(folder + "/" + objid) + "\"></property>");
+                            sbIdeFile.AppendLine("<File name=\"" + SecurityElement.Escape(folder + "/" + fileName) + "\"></File>");
+                            sbApplication.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(folder + "/" + fileName) + "\"></property>");
                         }
 
-                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(objVideo.StartTime) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(objVideo.EndTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(exeFile.StartTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(exeFile.EndTime) + "\"></property>");
 
-                        sbApplication.AppendLine("<property name=\"Param\" value=\"" + SecurityElement.Escape(objVideo.Param) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"ExePath\" value=\"" + SecurityElement.Escape(objVideo.Exepath) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Param\" value=\"" + SecurityElement.Escape(exeFile.Param) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"ExePath\" value=\"" + SecurityElement.Escape(exeFile.Exepath) + "\"></property>");
 
 
 
-                        sbApplication.AppendLine("<property name=\"IsEnable\" value=\"" + objVideo.IsEnable + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"IsTitle\" value=\"" + objVideo.IsTitle + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsEnable\" value=\"" + exeFile.IsEnable + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTitle\" value=\"" + exeFile.IsTitle + "\"></property>");
 
                         sbApplication.AppendLine("</object>");
                     }
@@ -148,14 +148,14 @@ namespace MyWinFormLib.files
 
             if (sbIdeFile.Length > 0)
             {
-                sbIdeFile.Insert(0, "<Folder name=\"" + ndesc + "\" type=\"folder\">\r\n");
+                sbIdeFile.Insert(0, "<Folder name=\"" + folderName + "\" type=\"folder\">\r\n");
                 sbIdeFile.AppendLine("</Folder>");
             }
 
             if (sbApplication.Length > 0)
             {
                 ref_id = folder + "_" + flag;
-                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + nselect + "\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.exe.ClientExeFiles,ClientLib\">");
+                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + clientType + "\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.exe.ClientExeFiles,ClientLib\">");
                 sbApplication.AppendLine("</list>\r\n</property>");
                 sbApplication.Append(GetNormalProperty());
                 sbApplication.AppendLine("</object>");
@@ -170,15 +170,15 @@ namespace MyWinFormLib.files
             string ref_id = null;
 
 
-            string nselect = "ClientLib.exe.MyClientExe,ClientLib";
+            string clientType = "ClientLib.exe.MyClientExe,ClientLib";
             string folder = "";
-            string ndesc = "";
+            string folderName = "";
 
             switch (type)
             {
                 case ControlType.Exe:
                     folder = "Exe";
-                    ndesc = this.name + "(可执行文件)";
+                    folderName = this.name + "(可执行文件)";
                     break;
 
             }
@@ -186,43 +186,43 @@ namespace MyWinFormLib.files
 
 
             List<string> objLists = null;
-            if (dicFile.ContainsKey(ndesc))
+            if (dicFile.ContainsKey(folderName))
             {
-                objLists = dicFile[ndesc];
+                objLists = dicFile[folderName];
             }
             else
             {
                 objLists = new List<string>();
-                dicFile.Add(ndesc, objLists);
+                dicFile.Add(folderName, objLists);
             }
 
 
             if (flist.Count > 0 && !string.IsNullOrEmpty(folder))
             {
-                foreach (ExeFile objVideo in flist)
+                foreach (ExeFile exeFile in flist)
                 {
-                    if (!string.IsNullOrEmpty(objVideo.FilePath) || !string.IsNullOrEmpty(objVideo.Exepath))
+                    if (!string.IsNullOrEmpty(exeFile.FilePath) || !string.IsNullOrEmpty(exeFile.Exepath))
                     {
-                        string objid = SaveOrSkipFiles.SaveFiles(objVideo.FilePath, folder, saveFs);
+                        string fileName = SaveOrSkipFiles.SaveFiles(exeFile.FilePath, folder, saveFs);
                         sbApplication.AppendLine("<object type=\"ClientLib.exe.ClientExeFiles,ClientLib\">");
-                        if (!string.IsNullOrEmpty(objid))
+                        if (!string.IsNullOrEmpty(fileName))
                         {
-                            if (!objLists.Contains(folder + "/" + objid))
+                            if (!objLists.Contains(folder + "/" + fileName))
                             {
-                                objLists.Add(folder + "/" + objid);
+                                objLists.Add(folder + "/" + fileName);
                             }
-                            sbApplication.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(folder + "/" + objid) + "\"></property>");
+                            sbApplication.AppendLine("<property name=\"FilePath\" value=\"" + SecurityElement.Escape(folder + "/" + fileName) + "\"></property>");
                         }
-                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(objVideo.StartTime) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(objVideo.EndTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(exeFile.StartTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(exeFile.EndTime) + "\"></property>");
 
-                        sbApplication.AppendLine("<property name=\"Param\" value=\"" + SecurityElement.Escape(objVideo.Param) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"ExePath\" value=\"" + SecurityElement.Escape(objVideo.Exepath) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Param\" value=\"" + SecurityElement.Escape(exeFile.Param) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"ExePath\" value=\"" + SecurityElement.Escape(exeFile.Exepath) + "\"></property>");
 
 
 
-                        sbApplication.AppendLine("<property name=\"IsEnable\" value=\"" + objVideo.IsEnable + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"IsTitle\" value=\"" + objVideo.IsTitle + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsEnable\" value=\"" + exeFile.IsEnable + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTitle\" value=\"" + exeFile.IsTitle + "\"></property>");
 
                         sbApplication.AppendLine("</object>");
                     }
@@ -232,7 +232,7 @@ namespace MyWinFormLib.files
             if (sbApplication.Length > 0)
             {
                 ref_id = folder + "_" + flag;
-                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + nselect + "\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.exe.ClientExeFiles,ClientLib\">");
+                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + clientType + "\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.exe.ClientExeFiles,ClientLib\">");
                 sbApplication.AppendLine("</list>\r\n</property>");
                 sbApplication.Append(GetNormalProperty());
                 sbApplication.AppendLine("</object>");

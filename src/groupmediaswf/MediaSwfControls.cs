@@ -99,15 +99,15 @@ namespace MyWinFormLib.groupmediaswf {
                         sbSubFile.AppendLine(@"<property name=""EndTime"" value=""" + SecurityElement.Escape(gi.EndTime) + @"""></property>");
                         sbSubFile.AppendLine(@"<property name=""GList"">");
                         sbSubFile.AppendLine(@"<list element-type=""ClientLib.groupmedia.ClientListGroupMediaSwf,ClientLib"">");
-                        foreach (ListMediaSwf gif in gi.Files) {
-                            string filePath = SaveOrSkipFiles.SaveFiles(gif.FilePath, prefixFolder, saveFs);
+                        foreach (ListMediaSwf lm in gi.Files) {
+                            string filePath = SaveOrSkipFiles.SaveFiles(lm.FilePath, prefixFolder, saveFs);
                             if (!string.IsNullOrEmpty(filePath)) {
                                 sbFile.AppendLine(@"<File name=""" + SecurityElement.Escape(prefixFolder + @"/" + filePath) + @"""></File>" + "\r");
                                 sbSubFile.AppendLine(@"<object type=""ClientLib.groupmedia.ClientListGroupMediaSwf,ClientLib"">");
                                 sbSubFile.AppendLine(@"<property name=""FilePath"" value=""" + SecurityElement.Escape(prefixFolder + @"/" + filePath) + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + SecurityElement.Escape(gif.PlayTime) + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""PlayCount"" value=""" + gif.PlayCount + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""Volumn"" value=""" + gif.Volumn + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + SecurityElement.Escape(lm.PlayTime) + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""PlayCount"" value=""" + lm.PlayCount + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""Volumn"" value=""" + lm.Volumn + @"""></property>");
                                 sbSubFile.AppendLine(@"</object>");
                             }
                         }
@@ -190,20 +190,20 @@ namespace MyWinFormLib.groupmediaswf {
                         sbSubFile.AppendLine(@"<property name=""IsSj"" value=""" + SecurityElement.Escape(gi.IsSj) + @"""></property>");
                         sbSubFile.AppendLine(@"<property name=""GList"">");
                         sbSubFile.AppendLine(@"<list element-type=""ClientLib.groupmedia.ClientListGroupMediaSwf,ClientLib"">");
-                        foreach (ListMediaSwf gif in gi.Files) {
-                            string filePath = SaveOrSkipFiles.SaveFiles(gif.FilePath, prefixFolder, saveFs);
+                        foreach (ListMediaSwf lm in gi.Files) {
+                            string filePath = SaveOrSkipFiles.SaveFiles(lm.FilePath, prefixFolder, saveFs);
                             if (!string.IsNullOrEmpty(filePath)) {
                                 if (!lsFile.Contains(prefixFolder + @"/" + filePath)) {
                                     lsFile.Add(prefixFolder + @"/" + filePath);
                                 }
                                 sbSubFile.AppendLine(@"<object type=""ClientLib.groupmedia.ClientListGroupMediaSwf,ClientLib"">");
                                 sbSubFile.AppendLine(@"<property name=""FilePath"" value=""" + SecurityElement.Escape(prefixFolder + @"/" + filePath) + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + SecurityElement.Escape(gif.PlayTime) + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""PlayCount"" value=""" + gif.PlayCount + @"""></property>");
-                                sbSubFile.AppendLine(@"<property name=""Volumn"" value=""" + gif.Volumn + @"""></property>");
-                                if (!string.IsNullOrEmpty(gif.Imgfiles)) {
+                                sbSubFile.AppendLine(@"<property name=""PlayTime"" value=""" + SecurityElement.Escape(lm.PlayTime) + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""PlayCount"" value=""" + lm.PlayCount + @"""></property>");
+                                sbSubFile.AppendLine(@"<property name=""Volumn"" value=""" + lm.Volumn + @"""></property>");
+                                if (!string.IsNullOrEmpty(lm.Imgfiles)) {
                                     string imgFiles = "";
-                                    string[] imgf = gif.Imgfiles.Split(new char[] { ',' });
+                                    string[] imgf = lm.Imgfiles.Split(new char[] { ',' });
                                     imgFiles = @"GroupImage/" + imgf[0];
                                     for (int i = 1; i < imgf.Length; i++)
                                         imgFiles = imgFiles + @",GroupImage/" + imgf[i];

@@ -101,11 +101,11 @@ namespace MyWinFormLib.muti
 						foreach (var itemf in item.Files) {
 							// The returned name is joined to the folder, so "a.mp4" gives
 							// GroupMuti/a.mp4. An empty result drops the file from both outputs.
-							string type=SaveOrSkipFiles.SaveFiles(itemf.FilePath,folderTypeName,saveFs);
-							if(!string.IsNullOrEmpty(type)){
-								sb.AppendLine("<File name=\""+SecurityElement.Escape(folderTypeName+"/"+type)+"\"></File>\r");
+							string fileName=SaveOrSkipFiles.SaveFiles(itemf.FilePath,folderTypeName,saveFs);
+							if(!string.IsNullOrEmpty(fileName)){
+								sb.AppendLine("<File name=\""+SecurityElement.Escape(folderTypeName+"/"+fileName)+"\"></File>\r");
 								group.AppendLine("<object type=\"ClientLib.muti.ClientListGroupMuti,ClientLib\">");
-								group.AppendLine("<property name=\"FilePath\" value=\""+SecurityElement.Escape(folderTypeName+"/"+type)+"\"></property>");
+								group.AppendLine("<property name=\"FilePath\" value=\""+SecurityElement.Escape(folderTypeName+"/"+fileName)+"\"></property>");
 								group.AppendLine("<property name=\"PlayTime\" value=\""+SecurityElement.Escape(itemf.PlayTime)+"\"></property>");
 								group.AppendLine("<property name=\"Option\" value=\""+SecurityElement.Escape(itemf.Option)+"\"></property>");
 								group.AppendLine("<property name=\"Volumn\" value=\""+itemf.Volumn+"\"></property>");
@@ -181,14 +181,14 @@ namespace MyWinFormLib.muti
 						group.AppendLine("<property name=\"GList\">");
 						group.AppendLine("<list element-type=\"ClientLib.muti.ClientListGroupMuti,ClientLib\">");
 						foreach (var itemf in item.Files) {
-							string type=SaveOrSkipFiles.SaveFiles(itemf.FilePath,folderTypeName,saveFs);
-							if(!string.IsNullOrEmpty(type)){
+							string fileName=SaveOrSkipFiles.SaveFiles(itemf.FilePath,folderTypeName,saveFs);
+							if(!string.IsNullOrEmpty(fileName)){
 								// A path used by several groups or controls is listed only once
 								// under its group name.
-								if(!values.Contains(folderTypeName+"/"+type))
-									values.Add(folderTypeName+"/"+type);
+								if(!values.Contains(folderTypeName+"/"+fileName))
+									values.Add(folderTypeName+"/"+fileName);
 								group.AppendLine("<object type=\"ClientLib.muti.ClientListGroupMuti,ClientLib\">");
-								group.AppendLine("<property name=\"FilePath\" value=\""+SecurityElement.Escape(folderTypeName+"/"+type)+"\"></property>");
+								group.AppendLine("<property name=\"FilePath\" value=\""+SecurityElement.Escape(folderTypeName+"/"+fileName)+"\"></property>");
 								group.AppendLine("<property name=\"PlayTime\" value=\""+SecurityElement.Escape(itemf.PlayTime)+"\"></property>");
 								group.AppendLine("<property name=\"Option\" value=\""+SecurityElement.Escape(itemf.Option)+"\"></property>");
 								group.AppendLine("<property name=\"Volumn\" value=\""+itemf.Volumn+"\"></property>");

@@ -39,34 +39,33 @@ namespace MyWinFormLib.text
             string fontvalue = "";
             string colorvalue = "";
 
-            string backfontvalue = "";
+            string backcolorvalue = "";
 
-            string nselect = "";
-            nselect = type == ControlType.Rss ? "ClientLib.text.MyClientRss" : "ClientLib.text.MyClientText";
+            string clientType = type == ControlType.Rss ? "ClientLib.text.MyClientRss" : "ClientLib.text.MyClientText";
 
             if (flist.Count > 0)
             {
-                foreach (SignleText objx in flist)
+                foreach (SignleText st in flist)
                 {
-                    if (!string.IsNullOrEmpty(objx.Text))
+                    if (!string.IsNullOrEmpty(st.Text))
                     {
-                        fontvalue = objx.TextFont.Name + "】" + (objx.TextFont.Size * float.Parse(scale) * 0.01) + "】" + objx.TextFont.Style.ToString() + "】" + objx.TextFont.Unit.ToString() + "】" + objx.TextFont.GdiCharSet.ToString() + "】" + objx.TextFont.GdiVerticalFont.ToString();
-                        colorvalue = objx.TextColor.A.ToString() + "," + objx.TextColor.R.ToString() + "," + objx.TextColor.G.ToString() + "," + objx.TextColor.B.ToString();
-                        backfontvalue = objx.BackColor.A.ToString() + "," + objx.BackColor.R.ToString() + "," + objx.BackColor.G.ToString() + "," + objx.BackColor.B.ToString();
+                        fontvalue = st.TextFont.Name + "】" + (st.TextFont.Size * float.Parse(scale) * 0.01) + "】" + st.TextFont.Style.ToString() + "】" + st.TextFont.Unit.ToString() + "】" + st.TextFont.GdiCharSet.ToString() + "】" + st.TextFont.GdiVerticalFont.ToString();
+                        colorvalue = st.TextColor.A.ToString() + "," + st.TextColor.R.ToString() + "," + st.TextColor.G.ToString() + "," + st.TextColor.B.ToString();
+                        backcolorvalue = st.BackColor.A.ToString() + "," + st.BackColor.R.ToString() + "," + st.BackColor.G.ToString() + "," + st.BackColor.B.ToString();
 
                         sbApplication.AppendLine("<object type=\"ClientLib.text.ClientSignleText,ClientLib\">");
-                        sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(objx.Text) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(st.Text) + "\"></property>");
 
 
-                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(objx.StartTime) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(objx.EndTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(st.StartTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(st.EndTime) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Fontx\" value=\"" + fontvalue + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Colorx\" value=\"" + colorvalue + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backfontvalue + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + SecurityElement.Escape(objx.Option) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"Speed\" value=\"" + objx.Speed + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + SecurityElement.Escape(objx.Transparent) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + objx.RefreshTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backcolorvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + SecurityElement.Escape(st.Option) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Speed\" value=\"" + st.Speed + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + SecurityElement.Escape(st.Transparent) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + st.RefreshTime + "\"></property>");
                         sbApplication.AppendLine("</object>");
                     }
                 }
@@ -75,7 +74,7 @@ namespace MyWinFormLib.text
             if (sbApplication.Length > 0)
             {
                 ref_id = (type == ControlType.Rss ? "Rss_" : "Text_") + flag;
-                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + nselect + ",ClientLib\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.text.ClientSignleText,ClientLib\">");
+                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + clientType + ",ClientLib\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.text.ClientSignleText,ClientLib\">");
                 sbApplication.AppendLine("</list>\r\n</property>");
                 sbApplication.Append(GetNormalProperty());
                 sbApplication.AppendLine("</object>");
@@ -113,9 +112,9 @@ namespace MyWinFormLib.text
             string fontvalue = "";
             string colorvalue = "";
 
-            string backfontvalue = "";
+            string backcolorvalue = "";
 
-            string nselect = "";
+            string clientType = "";
 
             string folder = "";
 
@@ -123,39 +122,39 @@ namespace MyWinFormLib.text
             {
                 case ControlType.Text:
                     folder = "Text";
-                    nselect = "ClientLib.text.MyClientText";
+                    clientType = "ClientLib.text.MyClientText";
                     break;
 
                 case ControlType.Rss:
                     folder = "Rss";
-                    nselect = "ClientLib.text.MyClientRss";
+                    clientType = "ClientLib.text.MyClientRss";
                     break;
             }
 
             if (flist.Count > 0)
             {
-                foreach (SignleText objx in flist)
+                foreach (SignleText st in flist)
                 {
-                    if (!string.IsNullOrEmpty(objx.Text))
+                    if (!string.IsNullOrEmpty(st.Text))
                     {
-                        fontvalue = objx.TextFont.Name + "】" + objx.TextFont.Size + "】" + objx.TextFont.Style.ToString() + "】" + objx.TextFont.Unit.ToString() + "】" + objx.TextFont.GdiCharSet.ToString() + "】" + objx.TextFont.GdiVerticalFont.ToString();
-                        colorvalue = objx.TextColor.A.ToString() + "," + objx.TextColor.R.ToString() + "," + objx.TextColor.G.ToString() + "," + objx.TextColor.B.ToString();
+                        fontvalue = st.TextFont.Name + "】" + st.TextFont.Size + "】" + st.TextFont.Style.ToString() + "】" + st.TextFont.Unit.ToString() + "】" + st.TextFont.GdiCharSet.ToString() + "】" + st.TextFont.GdiVerticalFont.ToString();
+                        colorvalue = st.TextColor.A.ToString() + "," + st.TextColor.R.ToString() + "," + st.TextColor.G.ToString() + "," + st.TextColor.B.ToString();
 
-                        backfontvalue = objx.BackColor.A.ToString() + "," + objx.BackColor.R.ToString() + "," + objx.BackColor.G.ToString() + "," + objx.BackColor.B.ToString();
+                        backcolorvalue = st.BackColor.A.ToString() + "," + st.BackColor.R.ToString() + "," + st.BackColor.G.ToString() + "," + st.BackColor.B.ToString();
 
                         sbApplication.AppendLine("<object type=\"ClientLib.text.ClientSignleText,ClientLib\">");
-                        sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(objx.Text) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(st.Text) + "\"></property>");
 
 
-                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(objx.StartTime) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(objx.EndTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(st.StartTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(st.EndTime) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Fontx\" value=\"" + fontvalue + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Colorx\" value=\"" + colorvalue + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backfontvalue + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + SecurityElement.Escape(objx.Option) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"Speed\" value=\"" + objx.Speed + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + SecurityElement.Escape(objx.Transparent) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + objx.RefreshTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backcolorvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + SecurityElement.Escape(st.Option) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Speed\" value=\"" + st.Speed + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + SecurityElement.Escape(st.Transparent) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + st.RefreshTime + "\"></property>");
                         sbApplication.AppendLine("</object>");
                     }
                 }
@@ -164,7 +163,7 @@ namespace MyWinFormLib.text
             if (sbApplication.Length > 0)
             {
                 ref_id = folder + "_" + flag;
-                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + nselect + ",ClientLib\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.text.ClientSignleText,ClientLib\">");
+                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + clientType + ",ClientLib\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.text.ClientSignleText,ClientLib\">");
                 sbApplication.AppendLine("</list>\r\n</property>");
                 sbApplication.Append(GetNormalProperty());
                 sbApplication.AppendLine("</object>");
@@ -186,9 +185,9 @@ namespace MyWinFormLib.text
             string fontvalue = "";
             string colorvalue = "";
 
-            string backfontvalue = "";
+            string backcolorvalue = "";
 
-            string nselect = "";
+            string clientType = "";
 
 
             string folder = "";
@@ -197,39 +196,39 @@ namespace MyWinFormLib.text
             {
                 case ControlType.Text:
                     folder = "Text";
-                    nselect = "ClientLib.text.MyClientText";
+                    clientType = "ClientLib.text.MyClientText";
                     break;
 
                 case ControlType.Rss:
                     folder = "Rss";
-                    nselect = "ClientLib.text.MyClientRss";
+                    clientType = "ClientLib.text.MyClientRss";
                     break;
             }
 
             if (flist.Count > 0)
             {
-                foreach (SignleText objx in flist)
+                foreach (SignleText st in flist)
                 {
-                    if (!string.IsNullOrEmpty(objx.Text))
+                    if (!string.IsNullOrEmpty(st.Text))
                     {
-                        fontvalue = objx.TextFont.Name + "】" + objx.TextFont.Size + "】" + objx.TextFont.Style.ToString() + "】" + objx.TextFont.Unit.ToString() + "】" + objx.TextFont.GdiCharSet.ToString() + "】" + objx.TextFont.GdiVerticalFont.ToString();
-                        colorvalue = objx.TextColor.A.ToString() + "," + objx.TextColor.R.ToString() + "," + objx.TextColor.G.ToString() + "," + objx.TextColor.B.ToString();
+                        fontvalue = st.TextFont.Name + "】" + st.TextFont.Size + "】" + st.TextFont.Style.ToString() + "】" + st.TextFont.Unit.ToString() + "】" + st.TextFont.GdiCharSet.ToString() + "】" + st.TextFont.GdiVerticalFont.ToString();
+                        colorvalue = st.TextColor.A.ToString() + "," + st.TextColor.R.ToString() + "," + st.TextColor.G.ToString() + "," + st.TextColor.B.ToString();
 
-                        backfontvalue = objx.BackColor.A.ToString() + "," + objx.BackColor.R.ToString() + "," + objx.BackColor.G.ToString() + "," + objx.BackColor.B.ToString();
+                        backcolorvalue = st.BackColor.A.ToString() + "," + st.BackColor.R.ToString() + "," + st.BackColor.G.ToString() + "," + st.BackColor.B.ToString();
 
                         sbApplication.AppendLine("<object type=\"ClientLib.text.ClientSignleText,ClientLib\">");
-                        sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(objx.Text) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Text\" value=\"" + GlobalValue.EncodeString(st.Text) + "\"></property>");
 
 
-                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(objx.StartTime) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(objx.EndTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(st.StartTime) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(st.EndTime) + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Fontx\" value=\"" + fontvalue + "\"></property>");
                         sbApplication.AppendLine("<property name=\"Colorx\" value=\"" + colorvalue + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backfontvalue + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + SecurityElement.Escape(objx.Option) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"Speed\" value=\"" + objx.Speed + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + SecurityElement.Escape(objx.Transparent) + "\"></property>");
-                        sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + objx.RefreshTime + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"BackColorx\" value=\"" + backcolorvalue + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Option\" value=\"" + SecurityElement.Escape(st.Option) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"Speed\" value=\"" + st.Speed + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"IsTm\" value=\"" + SecurityElement.Escape(st.Transparent) + "\"></property>");
+                        sbApplication.AppendLine("<property name=\"RefreshTime\" value=\"" + st.RefreshTime + "\"></property>");
                         sbApplication.AppendLine("</object>");
                     }
                 }
@@ -238,7 +237,7 @@ namespace MyWinFormLib.text
             if (sbApplication.Length > 0)
             {
                 ref_id = folder + "_" + flag;
-                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + nselect + ",ClientLib\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.text.ClientSignleText,ClientLib\">");
+                sbApplication.Insert(0, "<object id=\"" + ref_id + "\" type=\"" + clientType + ",ClientLib\">\r\n<property name=\"FList\">\r\n<list element-type=\"ClientLib.text.ClientSignleText,ClientLib\">");
                 sbApplication.AppendLine("</list>\r\n</property>");
                 sbApplication.Append(GetNormalProperty());
                 sbApplication.AppendLine("</object>");

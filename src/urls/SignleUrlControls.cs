@@ -34,24 +34,24 @@ namespace MyWinFormLib.urls
            StringBuilder appContent = new StringBuilder();
            string appName = null;
            string prefix = "";
-           string cs = "";
+           string clientType = "";
            switch (type)
            {
-               case ControlType.Web: prefix = "Web";cs = "ClientLib.urls.MyClientWeb";break;
-               case ControlType.SVideo: prefix = "Svideo"; cs = "ClientLib.urls.MyClientSVideo"; break;
+               case ControlType.Web: prefix = "Web";clientType = "ClientLib.urls.MyClientWeb";break;
+               case ControlType.SVideo: prefix = "Svideo"; clientType = "ClientLib.urls.MyClientSVideo"; break;
            }          
            if (flist.Count > 0)
            {
-               foreach (SignleUrl dal in flist)
+               foreach (SignleUrl su in flist)
                {
-                   if (!string.IsNullOrEmpty(dal.Url))
+                   if (!string.IsNullOrEmpty(su.Url))
                    {
                        appContent.AppendLine("<object type=\"ClientLib.urls.ClientSignleUrl,ClientLib\">");
-                       appContent.AppendLine("<property name=\"Url\" value=\"" + GlobalValue.EncodeString(dal.Url) + "\"></property>");
-                       appContent.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(dal.StartTime) + "\"></property>");
-                       appContent.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(dal.EndTime) + "\"></property>");
-                       appContent.AppendLine("<property name=\"Volumn\" value=\"" + dal.Volumn + "\"></property>");
-                       appContent.AppendLine("<property name=\"IsUseTools\" value=\"" + dal.IsUseTools + "\"></property>");
+                       appContent.AppendLine("<property name=\"Url\" value=\"" + GlobalValue.EncodeString(su.Url) + "\"></property>");
+                       appContent.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(su.StartTime) + "\"></property>");
+                       appContent.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(su.EndTime) + "\"></property>");
+                       appContent.AppendLine("<property name=\"Volumn\" value=\"" + su.Volumn + "\"></property>");
+                       appContent.AppendLine("<property name=\"IsUseTools\" value=\"" + su.IsUseTools + "\"></property>");
                        appContent.AppendLine("</object>");
                    }
                }
@@ -59,7 +59,7 @@ namespace MyWinFormLib.urls
            if (appContent.Length > 0)
            {
                appName = prefix + "_" + flag;
-               appContent.Insert(0, "<object id=\"" + appName + "\" type=\"" + cs + ",ClientLib\">\r\n" + 
+               appContent.Insert(0, "<object id=\"" + appName + "\" type=\"" + clientType + ",ClientLib\">\r\n" + 
                    "<property name=\"FList\">\r\n" +
                    "<list element-type=\"ClientLib.urls.ClientSignleUrl,ClientLib\">");
                appContent.AppendLine("</list>\r\n</property>");
@@ -74,24 +74,24 @@ namespace MyWinFormLib.urls
            StringBuilder appContent = new StringBuilder();
            string appName = null;
            string prefix = "";
-           string cs = "";
+           string clientType = "";
            switch (type)
            {
-               case ControlType.Web: prefix = "Web"; cs = "ClientLib.urls.MyClientWeb"; break;
-               case ControlType.SVideo: prefix = "Svideo"; cs = "ClientLib.urls.MyClientSVideo"; break;
+               case ControlType.Web: prefix = "Web"; clientType = "ClientLib.urls.MyClientWeb"; break;
+               case ControlType.SVideo: prefix = "Svideo"; clientType = "ClientLib.urls.MyClientSVideo"; break;
            }
            if (flist.Count > 0)
            {
-               foreach (SignleUrl dal in flist)
+               foreach (SignleUrl su in flist)
                {
-                   if (!string.IsNullOrEmpty(dal.Url))
+                   if (!string.IsNullOrEmpty(su.Url))
                    {
                        appContent.AppendLine("<object type=\"ClientLib.urls.ClientSignleUrl,ClientLib\">");
-                       appContent.AppendLine("<property name=\"Url\" value=\"" + GlobalValue.EncodeString(dal.Url) + "\"></property>");
-                       appContent.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(dal.StartTime) + "\"></property>");
-                       appContent.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(dal.EndTime) + "\"></property>");
-                       appContent.AppendLine("<property name=\"Volumn\" value=\"" + dal.Volumn + "\"></property>");
-                       appContent.AppendLine("<property name=\"IsUseTools\" value=\"" + dal.IsUseTools + "\"></property>");
+                       appContent.AppendLine("<property name=\"Url\" value=\"" + GlobalValue.EncodeString(su.Url) + "\"></property>");
+                       appContent.AppendLine("<property name=\"StartTime\" value=\"" + SecurityElement.Escape(su.StartTime) + "\"></property>");
+                       appContent.AppendLine("<property name=\"EndTime\" value=\"" + SecurityElement.Escape(su.EndTime) + "\"></property>");
+                       appContent.AppendLine("<property name=\"Volumn\" value=\"" + su.Volumn + "\"></property>");
+                       appContent.AppendLine("<property name=\"IsUseTools\" value=\"" + su.IsUseTools + "\"></property>");
                        appContent.AppendLine("</object>");
                    }
                }
@@ -99,7 +99,7 @@ namespace MyWinFormLib.urls
            if (appContent.Length > 0)
            {
                appName = prefix + "_" + flag;
-               appContent.Insert(0, "<object id=\"" + appName + "\" type=\"" + cs + ",ClientLib\">\r\n" +
+               appContent.Insert(0, "<object id=\"" + appName + "\" type=\"" + clientType + ",ClientLib\">\r\n" +
                    "<property name=\"FList\">\r\n" +
                    "<list element-type=\"ClientLib.urls.ClientSignleUrl,ClientLib\">");
                appContent.AppendLine("</list>\r\n</property>");

@@ -76,8 +76,8 @@ namespace MyWinFormLib.urls
         {
             if (destType == typeof(string) && value is SignleUrl)
             {
-                var sf = (SignleUrl)value;
-                return sf.Url + ", " + sf.StartTime + "," + sf.EndTime + "," + sf.Volumn;
+                var su = (SignleUrl)value;
+                return su.Url + ", " + su.StartTime + "," + su.EndTime + "," + su.Volumn;
             }
             return base.ConvertTo(context, culture, value, destType);
         }
