@@ -45,10 +45,8 @@ namespace MyWinFormLib
                 }
                 float a;
                 float b;
-                bool issuccess = false;
-                bool issuccess2 = false;
-                issuccess = float.TryParse(oldtext, out a);
-                issuccess2 = float.TryParse(oldtext + e.KeyChar.ToString(), out b);
+                bool issuccess = float.TryParse(oldtext, out a);
+                bool issuccess2 = float.TryParse(oldtext + e.KeyChar.ToString(), out b);
                 
                 //如果第二次转化失败
                 if (!issuccess2)

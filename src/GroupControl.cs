@@ -91,7 +91,6 @@ namespace MyWinFormLib {
         public override string[] getApplicationFilesAndContent(string flag, string saveFs) {
             StringBuilder sbFile = new StringBuilder();
             StringBuilder sbSubFile = new StringBuilder();
-            StringBuilder sbSub = new StringBuilder();
 
             string mediaCtrl = null;
             string prefixFolder = GloabValues.getSavePath(type);

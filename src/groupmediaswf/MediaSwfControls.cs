@@ -59,7 +59,6 @@ namespace MyWinFormLib.groupmediaswf {
         public override string[] getApplicationFilesAndContent(string flag, string saveFs) {
             StringBuilder sbFile = new StringBuilder();
             StringBuilder sbSubFile = new StringBuilder();
-            StringBuilder sbSub = new StringBuilder();
 
             string mediaCtrl = null;
             string prefixFolder = "";
@@ -140,7 +139,6 @@ namespace MyWinFormLib.groupmediaswf {
         /// <returns>文件列表字典、组件播放文件的XML文件节点和组件启动对象Id，共三个值</returns>
         public override object[] getApplicationFilesAndContent(string flag, string saveFs, Dictionary<string, List<string>> dicFile) {
             StringBuilder sbSubFile = new StringBuilder();
-            StringBuilder sbSub = new StringBuilder();
 
             string mediaCtrl = null;
             string prefixFolder = "";
@@ -202,9 +200,8 @@ namespace MyWinFormLib.groupmediaswf {
                                 sbSubFile.AppendLine(@"<property name=""PlayCount"" value=""" + lm.PlayCount + @"""></property>");
                                 sbSubFile.AppendLine(@"<property name=""Volumn"" value=""" + lm.Volumn + @"""></property>");
                                 if (!string.IsNullOrEmpty(lm.Imgfiles)) {
-                                    string imgFiles = "";
                                     string[] imgf = lm.Imgfiles.Split(new char[] { ',' });
-                                    imgFiles = @"GroupImage/" + imgf[0];
+                                    string imgFiles = @"GroupImage/" + imgf[0];
                                     for (int i = 1; i < imgf.Length; i++)
                                         imgFiles = imgFiles + @",GroupImage/" + imgf[i];
 

@@ -172,7 +172,7 @@ namespace MyWinFormLib.muti
             	// Change edits the selected slot in place. With no selection it only shows the
             	// message, and the grid is still rebound below.
             	if(index >= 0 ){
-	            	GroupMutiFiles f =  (GroupMutiFiles)fList[index];
+	            	GroupMutiFiles f =  fList[index];
 	            	f.StartTime = stime;
 	            	f.EndTime = etime;
             	}else{
@@ -206,7 +206,7 @@ namespace MyWinFormLib.muti
 					index = -1;
 					return;
 				}
-				GroupMutiFiles f =  (GroupMutiFiles)fList[index];
+				GroupMutiFiles f =  fList[index];
 				this.dt_stime.Text = f.StartTime;
 				this.dt_etime.Text = f.EndTime;
 				// A stored time that DateTime.Parse cannot read throws here.

@@ -210,7 +210,7 @@ namespace MyWinFormLib.objs
             ExeFile[] changefs = new ExeFile[fList.Count];
             fList.CopyTo(changefs, 0);
             this.ds_all.DataSource = null;
-            this.ds_all.DataSource = (changefs).ToList();
+            this.ds_all.DataSource = changefs.ToList();
         }
         #endregion
 

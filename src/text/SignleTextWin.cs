@@ -89,7 +89,7 @@ namespace MyWinFormLib.text
                     baseSpeed = (int)(0.5 * baseSpeed);
                     break;
                 case "正常":
-                    baseSpeed = (int)(1 * baseSpeed);
+                    baseSpeed = 1 * baseSpeed;
                     break;
                 case "慢":
                     baseSpeed = (int)(2 * baseSpeed);
