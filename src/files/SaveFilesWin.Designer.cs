@@ -35,9 +35,9 @@ namespace MyWinFormLib.files
             this.bt_ok = new System.Windows.Forms.Button();
             this.bt_cancel = new System.Windows.Forms.Button();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.button2 = new System.Windows.Forms.Button();
+            this.bt_delselected = new System.Windows.Forms.Button();
             this.ck_wjj = new System.Windows.Forms.CheckBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.bt_setsavepath = new System.Windows.Forms.Button();
             this.cb_savepath = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.tb_filepath = new System.Windows.Forms.RichTextBox();
@@ -95,9 +95,9 @@ namespace MyWinFormLib.files
             // panel3
             // 
             this.panel3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel3.Controls.Add(this.button2);
+            this.panel3.Controls.Add(this.bt_delselected);
             this.panel3.Controls.Add(this.ck_wjj);
-            this.panel3.Controls.Add(this.button1);
+            this.panel3.Controls.Add(this.bt_setsavepath);
             this.panel3.Controls.Add(this.cb_savepath);
             this.panel3.Controls.Add(this.label5);
             this.panel3.Controls.Add(this.tb_filepath);
@@ -113,16 +113,16 @@ namespace MyWinFormLib.files
             this.panel3.Size = new System.Drawing.Size(275, 333);
             this.panel3.TabIndex = 2;
             // 
-            // button2
+            // bt_delselected
             // 
-            this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.Location = new System.Drawing.Point(187, 285);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 28);
-            this.button2.TabIndex = 21;
-            this.button2.Text = "删除选中";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.bt_delselected.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.bt_delselected.Location = new System.Drawing.Point(187, 285);
+            this.bt_delselected.Name = "bt_delselected";
+            this.bt_delselected.Size = new System.Drawing.Size(75, 28);
+            this.bt_delselected.TabIndex = 21;
+            this.bt_delselected.Text = "删除选中";
+            this.bt_delselected.UseVisualStyleBackColor = true;
+            this.bt_delselected.Click += new System.EventHandler(this.bt_delselected_Click);
             // 
             // ck_wjj
             // 
@@ -134,15 +134,15 @@ namespace MyWinFormLib.files
             this.ck_wjj.Text = "是否文件夹";
             this.ck_wjj.UseVisualStyleBackColor = true;
             // 
-            // button1
+            // bt_setsavepath
             // 
-            this.button1.Location = new System.Drawing.Point(173, 177);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 19;
-            this.button1.Text = "选中接受";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.bt_setsavepath.Location = new System.Drawing.Point(173, 177);
+            this.bt_setsavepath.Name = "bt_setsavepath";
+            this.bt_setsavepath.Size = new System.Drawing.Size(75, 23);
+            this.bt_setsavepath.TabIndex = 19;
+            this.bt_setsavepath.Text = "选中接受";
+            this.bt_setsavepath.UseVisualStyleBackColor = true;
+            this.bt_setsavepath.Click += new System.EventHandler(this.bt_setsavepath_Click);
             // 
             // cb_savepath
             // 
@@ -336,9 +336,9 @@ namespace MyWinFormLib.files
         private System.Windows.Forms.ComboBox cb_savepath;
         private System.Windows.Forms.DataGridViewTextBoxColumn tx_filepath;
         private System.Windows.Forms.DataGridViewTextBoxColumn tx_savePath;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button bt_setsavepath;
         private System.Windows.Forms.BindingSource ds_all;
         private System.Windows.Forms.CheckBox ck_wjj;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button bt_delselected;
     }
 }

@@ -169,7 +169,7 @@ namespace MyWinFormLib.files
             ds_all.DataSource = fs.ToList();
         }
         //修改接受
-        private void button1_Click(object sender, EventArgs e)
+        private void bt_setsavepath_Click(object sender, EventArgs e)
         {
             string savepath = cb_savepath.Text.TrimStart();
             if (string.IsNullOrEmpty(savepath))
@@ -206,7 +206,7 @@ namespace MyWinFormLib.files
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void bt_delselected_Click(object sender, EventArgs e)
         {
             DataGridViewSelectedRowCollection drs = dg_all.SelectedRows;
             if (drs.Count > 0)

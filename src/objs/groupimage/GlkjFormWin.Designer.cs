@@ -20,7 +20,7 @@ namespace MyWinFormLib.objs.groupimage
 			this.id = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.name = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.ds_all = new System.Windows.Forms.BindingSource(this.components);
-			this.button1 = new System.Windows.Forms.Button();
+			this.bt_clear = new System.Windows.Forms.Button();
 			this.tb_name = new System.Windows.Forms.TextBox();
 			this.tb_id = new System.Windows.Forms.TextBox();
 			this.label2 = new System.Windows.Forms.Label();
@@ -46,7 +46,7 @@ namespace MyWinFormLib.objs.groupimage
 			// 
 			// splitContainer1.Panel2
 			// 
-			this.splitContainer1.Panel2.Controls.Add(this.button1);
+			this.splitContainer1.Panel2.Controls.Add(this.bt_clear);
 			this.splitContainer1.Panel2.Controls.Add(this.tb_name);
 			this.splitContainer1.Panel2.Controls.Add(this.tb_id);
 			this.splitContainer1.Panel2.Controls.Add(this.label2);
@@ -93,15 +93,15 @@ namespace MyWinFormLib.objs.groupimage
 			this.name.ReadOnly = true;
 			this.name.Width = 150;
 			// 
-			// button1
+			// bt_clear
 			// 
-			this.button1.Location = new System.Drawing.Point(18, 234);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(75, 23);
-			this.button1.TabIndex = 6;
-			this.button1.Text = "置空";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.Button1Click);
+			this.bt_clear.Location = new System.Drawing.Point(18, 234);
+			this.bt_clear.Name = "bt_clear";
+			this.bt_clear.Size = new System.Drawing.Size(75, 23);
+			this.bt_clear.TabIndex = 6;
+			this.bt_clear.Text = "置空";
+			this.bt_clear.UseVisualStyleBackColor = true;
+			this.bt_clear.Click += new System.EventHandler(this.Bt_clearClick);
 			// 
 			// tb_name
 			// 
@@ -187,7 +187,7 @@ namespace MyWinFormLib.objs.groupimage
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.BindingSource ds_all;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button bt_clear;
 		private System.Windows.Forms.DataGridViewTextBoxColumn id;
 		private System.Windows.Forms.DataGridViewTextBoxColumn name;
 	}

@@ -38,10 +38,10 @@ namespace MyWinFormLib.objs.groupimage
 			IList list = new System.Collections.ArrayList();
 			foreach (var item in vss) {
 				string[] vs = item.Split(',');
-				IdNameForm net=new IdNameForm();
-				net.id = vs[0];
-				net.name = vs[1];
-				list.Add(net);
+				IdNameForm row=new IdNameForm();
+				row.id = vs[0];
+				row.name = vs[1];
+				list.Add(row);
 			}
 			ds_all.DataSource = list;
 		}
@@ -54,7 +54,7 @@ namespace MyWinFormLib.objs.groupimage
 			tb_name.Text = row.Cells["name"].Value.ToString();
 			this.files = tb_id.Text+","+tb_name.Text;
 		}
-		void Button1Click(object sender, EventArgs e)
+		void Bt_clearClick(object sender, EventArgs e)
 		{
 			tb_id.Text="";
 			tb_name.Text="";
