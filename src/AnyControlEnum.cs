@@ -10,8 +10,8 @@ namespace MyWinFormLib
 		Click=2,
 		Show=3,
 		Front=4,
-		Sd=5,//闪动事件
-		Js=6//浇筑
+		Sd=5,//锁定
+		Js=6//解锁
 	}
 	public delegate void AnyControlEventHandler(object sender, AnyControlEventArgs e);
 }

@@ -103,36 +103,36 @@ namespace MyWinFormLib
 
 
         //触发事件
-        public void ExcuteEvent(AnyControlEventArgs EventArgs)
+        public void ExcuteEvent(AnyControlEventArgs args)
         {
             if (anyControlHandler != null)
             {
-                anyControlHandler(this, EventArgs);
+                anyControlHandler(this, args);
             }
         }
 
         //鼠标点击空间
         private void AnyControls_MouseClick(object s , MouseEventArgs e)
         {
-            AnyControlEventArgs EventArgs = new AnyControlEventArgs(AnyControlEnum.Click);
-            ExcuteEvent(EventArgs);
+            AnyControlEventArgs args = new AnyControlEventArgs(AnyControlEnum.Click);
+            ExcuteEvent(args);
         }
         private void AnyControls_Click(object s,EventArgs e)
         {
-            AnyControlEventArgs EventArgs = new AnyControlEventArgs(AnyControlEnum.Click);
-            ExcuteEvent(EventArgs);
+            AnyControlEventArgs args = new AnyControlEventArgs(AnyControlEnum.Click);
+            ExcuteEvent(args);
         }
         //显示控件
         private void bt_visible_Click(object sender, EventArgs e)
         {
-            AnyControlEventArgs EventArgs = new AnyControlEventArgs(AnyControlEnum.Show);
-            ExcuteEvent(EventArgs);
+            AnyControlEventArgs args = new AnyControlEventArgs(AnyControlEnum.Show);
+            ExcuteEvent(args);
         }
         //置顶
         private void bt_zd_Click(object sender, EventArgs e)
         {
-            AnyControlEventArgs EventArgs = new AnyControlEventArgs(AnyControlEnum.Front);
-            ExcuteEvent(EventArgs);
+            AnyControlEventArgs args = new AnyControlEventArgs(AnyControlEnum.Front);
+            ExcuteEvent(args);
         }
 
         //删除控件
@@ -141,22 +141,22 @@ namespace MyWinFormLib
             DialogResult dr = MessageBox.Show("你确定要删除此控件吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (dr.Equals(DialogResult.OK))
             {
-                AnyControlEventArgs EventArgs = new AnyControlEventArgs(AnyControlEnum.Del);
-                ExcuteEvent(EventArgs);
+                AnyControlEventArgs args = new AnyControlEventArgs(AnyControlEnum.Del);
+                ExcuteEvent(args);
             }
         }
-        //上下调节控件
+        //锁定控件
         private void bt_sd_Click(object sender, EventArgs e)
         {
-            AnyControlEventArgs EventArgs = new AnyControlEventArgs(AnyControlEnum.Sd);
-            ExcuteEvent(EventArgs);
+            AnyControlEventArgs args = new AnyControlEventArgs(AnyControlEnum.Sd);
+            ExcuteEvent(args);
         }
 
         //解锁控件
         private void bt_js_Click(object sender, EventArgs e)
         {
-            AnyControlEventArgs EventArgs = new AnyControlEventArgs(AnyControlEnum.Js);
-            ExcuteEvent(EventArgs);
+            AnyControlEventArgs args = new AnyControlEventArgs(AnyControlEnum.Js);
+            ExcuteEvent(args);
         }
     }
 }

@@ -46,11 +46,11 @@ namespace MyWinFormLib.muti
 			// Only image entries change the background. Other values and any load failure leave
 			// the current preview unchanged.
 			if(value is ListMutiFiles){
-				ListMutiFiles vals = (ListMutiFiles)value;
+				ListMutiFiles file = (ListMutiFiles)value;
 				try{
-					if("图片文件".Equals(vals.FileType))
+					if("图片文件".Equals(file.FileType))
 					{
-						Image img = GlobalValue.GetImageFromFile(vals.FilePath);
+						Image img = GlobalValue.GetImageFromFile(file.FilePath);
 						this.BackgroundImageLayout = ImageLayout.Stretch;
 						this.BackgroundImage = img;
 					}

@@ -91,12 +91,12 @@ namespace MyWinFormLib.objs
 		            string[] words = v.Split(',');
 		            if (words.Length == 4)
 					{
-						ExeFile mp = new ExeFile();
-						mp.FilePath = words[0];
-						mp.StartTime = words[1];
-						mp.EndTime = words[2];
-						mp.Param = words[3];
-						return mp;
+						ExeFile exeFile = new ExeFile();
+						exeFile.FilePath = words[0];
+						exeFile.StartTime = words[1];
+						exeFile.EndTime = words[2];
+						exeFile.Param = words[3];
+						return exeFile;
 					}else
 					{
 						// This is caught just below and rewrapped, so callers always see an
@@ -121,8 +121,8 @@ namespace MyWinFormLib.objs
   		    // ExeFile with all fields null gives ",,,".
   		    if (destType == typeof(string) && value is ExeFile)
   		    {
-  		        ExeFile mp = (ExeFile)value;
-  		        return mp.FilePath +","+ mp.StartTime + "," + mp.EndTime+ ","+mp.Param;
+  		        ExeFile exeFile = (ExeFile)value;
+  		        return exeFile.FilePath +","+ exeFile.StartTime + "," + exeFile.EndTime+ ","+exeFile.Param;
   		    }
   		    return base.ConvertTo(context, culture, value, destType);
   		}

@@ -24,11 +24,11 @@ namespace MyWinFormLib.objs
 			// unchanged.
 			IWindowsFormsEditorService service=provider.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
 			if(service!=null){
-				using(GlkjFormWin net=new GlkjFormWin(value)){
-					DialogResult result=net.ShowDialog();
+				using(GlkjFormWin win=new GlkjFormWin(value)){
+					DialogResult result=win.ShowDialog();
 					if(result.Equals(DialogResult.OK)){
-						net.Dispose();
-						return net.files;
+						win.Dispose();
+						return win.files;
 					}
 				}
 			}

@@ -69,9 +69,9 @@ namespace MyWinFormLib.objs {
         /// </summary>
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destType) {
             if (destType == typeof(string) && value is SaveFiles) {//显示控件值
-                SaveFiles gs = (SaveFiles)value;
+                SaveFiles fs = (SaveFiles)value;
 
-                return gs.FilePath + ", " + gs.SavePath;
+                return fs.FilePath + ", " + fs.SavePath;
             } else {
                 return base.ConvertTo(context, culture, value, destType);//调用基类属性转换方法
             }

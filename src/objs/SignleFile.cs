@@ -33,7 +33,7 @@ namespace MyWinFormLib.objs
         }
 
         /// <summary>
-        /// 引用视频的url
+        /// 播放文件的路径
         /// </summary>
         [Editor(typeof(FileTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
         [PropertyOrder(12)]
@@ -122,7 +122,7 @@ namespace MyWinFormLib.objs
         }
 
         /// <summary>
-        /// 获取或设置滚动的方式
+        /// 获取或设置图片切换的方式
         /// </summary>
         [PropertyOrder(30)]
         [Editor(typeof(GroupImageOptionTypeEditor), typeof(UITypeEditor))]

@@ -19,7 +19,7 @@ namespace MyWinFormLib.objs
             this.cb_jrfs = new GlobalValue().getComboBox(this.cb_jrfs);
         }
 
-        public SignleFilsWin(object value, string filter,object bcl)
+        public SignleFilsWin(object value, string filter,object control)
         {
             InitializeComponent();
             cb_volumn = new GlobalValue().getVolumnComboBox(cb_volumn);
@@ -45,40 +45,40 @@ namespace MyWinFormLib.objs
             this.dt_etime.Value = DateTime.Parse("23:59:59");
 
             this.cb_jrfs = new GlobalValue().getComboBox(this.cb_jrfs);
-            if (bcl is MyBackImg)
+            if (control is MyBackImg)
             {
-                this.HideAnyColNum(new string[] { "volumn", "option" });
+                this.HideColumns(new string[] { "volumn", "option" });
                 this.Text = "背景图片设置";
 
             }
-            else if (bcl is MyPPt)
+            else if (control is MyPPt)
             {
-                this.HideAnyColNum(new string[] { "volumn", "option" });
+                this.HideColumns(new string[] { "volumn", "option" });
                 this.Text = "Ppt设置";
             }
-            else if (bcl is MySwf)
+            else if (control is MySwf)
             {
-                this.HideAnyColNum(new string[] { "volumn", "option" });
+                this.HideColumns(new string[] { "volumn", "option" });
                 this.Text = "Flash设置";
             }
-            else if (bcl is MyFiles)
+            else if (control is MyFiles)
             {
-                this.HideAnyColNum(new string[] { "volumn", "option" });
+                this.HideColumns(new string[] { "volumn", "option" });
                 this.Text = "文件传输设置";
             }
-            else if (bcl is MyPic)
+            else if (control is MyPic)
             {
-                this.HideAnyColNum(new string[] { "volumn" });
+                this.HideColumns(new string[] { "volumn" });
                 this.Text = "图片文件设置";
             }
-            else if (bcl is MySound)
+            else if (control is MySound)
             {
-                this.HideAnyColNum(new string[] { "option" });
+                this.HideColumns(new string[] { "option" });
                 this.Text = "音频文件设置";
             }
-            else if (bcl is MyVideo)
+            else if (control is MyVideo)
             {
-                this.HideAnyColNum(new string[] { "option" });
+                this.HideColumns(new string[] { "option" });
                 this.Text = "视频设置";
             }
 
@@ -242,11 +242,11 @@ namespace MyWinFormLib.objs
         /// <summary>
         /// 隐藏那一列
         /// </summary>
-        private void HideAnyColNum(string[] nums)
+        private void HideColumns(string[] columns)
         {
-            foreach (var num in nums)
+            foreach (var column in columns)
             {
-                switch (num)
+                switch (column)
                 {
                     case "volumn":
                         this.dg_all.Columns["Volumn"].Visible = false;

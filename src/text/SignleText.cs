@@ -22,7 +22,7 @@ namespace MyWinFormLib.text
         private Color _color;
         private Color _backcolor;
         private int _speed;
-        private string _transport;
+        private string _transparent;
         private float _refreshTime;
 
         public SignleText(){}
@@ -134,11 +134,11 @@ namespace MyWinFormLib.text
         {
             get
             {
-                return this._transport;
+                return this._transparent;
             }
             set
             {
-                this._transport = value;
+                this._transparent = value;
             }
         }
 

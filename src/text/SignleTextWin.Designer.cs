@@ -63,7 +63,7 @@ namespace MyWinFormLib.text
             this.tx_etime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Option = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Speed = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.RefreshTimr = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RefreshTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.isTm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ds_all)).BeginInit();
@@ -381,7 +381,7 @@ namespace MyWinFormLib.text
             this.tx_etime,
             this.Option,
             this.Speed,
-            this.RefreshTimr,
+            this.RefreshTime,
             this.isTm});
             this.dg_all.DataSource = this.ds_all;
             this.dg_all.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -428,12 +428,12 @@ namespace MyWinFormLib.text
             this.Speed.Name = "Speed";
             this.Speed.ReadOnly = true;
             // 
-            // RefreshTimr
+            // RefreshTime
             // 
-            this.RefreshTimr.DataPropertyName = "RefreshTime";
-            this.RefreshTimr.HeaderText = "RSS刷新时间";
-            this.RefreshTimr.Name = "RefreshTimr";
-            this.RefreshTimr.ReadOnly = true;
+            this.RefreshTime.DataPropertyName = "RefreshTime";
+            this.RefreshTime.HeaderText = "RSS刷新时间";
+            this.RefreshTime.Name = "RefreshTime";
+            this.RefreshTime.ReadOnly = true;
             // 
             // isTm
             // 
@@ -502,7 +502,7 @@ namespace MyWinFormLib.text
         private System.Windows.Forms.DataGridViewTextBoxColumn Speed;
         private System.Windows.Forms.ComboBox cb_trans;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn RefreshTimr;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RefreshTime;
         private System.Windows.Forms.DataGridViewTextBoxColumn isTm;
         private System.Windows.Forms.ComboBox cb_refresh;
         private System.Windows.Forms.Label label7;

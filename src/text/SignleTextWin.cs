@@ -25,7 +25,7 @@ namespace MyWinFormLib.text
             cb_option.Text = "从左到右";
 
         }
-        public SignleTextWin(object value, string filter, object bcl)
+        public SignleTextWin(object value, string filter, object control)
         {
             InitializeComponent();
             dg_all.SelectionChanged += new EventHandler(dg_all_SelectionChanged);
@@ -60,14 +60,14 @@ namespace MyWinFormLib.text
             cb_trans.Text = "否";
             cb_refresh.Text = "240";
           
-            if(bcl is MyRss)
+            if(control is MyRss)
             {
                 this.Text = "RSS设置";
        
             }
-            else if (bcl is MyText)
+            else if (control is MyText)
             {
-                HideAnyColNum(new string[] { "refreshtime" });
+                HideColumns(new string[] { "refreshtime" });
                 this.Text = "静态文本设置";
             }
             this.tb_speed.KeyPress += new KeyPressEventHandler(CheckNumberText);
@@ -114,22 +114,22 @@ namespace MyWinFormLib.text
                 label4.Text = "开始时间不能大于结束时间.......";
                 return;
             }
-            string xo_text = tb_text.Text.Trim();
-            string xo_stime = dt_stime.Text.Trim();
-            string xo_etime = dt_etime.Text.Trim();
+            string text = tb_text.Text.Trim();
+            string stime = dt_stime.Text.Trim();
+            string etime = dt_etime.Text.Trim();
 
-            if (string.IsNullOrEmpty(xo_text))
+            if (string.IsNullOrEmpty(text))
             {
                 label4.Text = "请输入文字内容......";
                 return;
             }
-            if (string.IsNullOrEmpty(xo_stime))
+            if (string.IsNullOrEmpty(stime))
             {
                 label4.Text = "请选择或输入开始时间...";
                 dt_stime.Focus();
                 return;
             }
-            if (string.IsNullOrEmpty(xo_etime))
+            if (string.IsNullOrEmpty(etime))
             {
                 label4.Text = "请选择或输入结束时间...";
                 dt_etime.Focus();
@@ -152,8 +152,8 @@ namespace MyWinFormLib.text
             if (this.Text.Equals("RSS设置"))
             {
                 string pattern = @"(https?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?)";
-                if (!xo_text.Contains("http://") && !xo_text.Contains("https://")) xo_text = "http://" + xo_text;
-                if (!Regex.IsMatch(xo_text, pattern))
+                if (!text.Contains("http://") && !text.Contains("https://")) text = "http://" + text;
+                if (!Regex.IsMatch(text, pattern))
                 {
                     MessageBox.Show("输入正确格式的网址...");
                     return;
@@ -166,9 +166,9 @@ namespace MyWinFormLib.text
             if (isadd)
             {
                 SignleText st = new SignleText();
-                st.StartTime = xo_stime;
-                st.EndTime = xo_etime;
-                st.Text = xo_text;
+                st.StartTime = stime;
+                st.EndTime = etime;
+                st.Text = text;
 
                 st.Option = cb_option.Text;
                 st.Speed = speed;
@@ -184,9 +184,9 @@ namespace MyWinFormLib.text
                 if (index >= 0)
                 {
                     SignleText st = fList[index];
-                    st.StartTime = xo_stime;
-                    st.EndTime = xo_etime;
-                    st.Text = xo_text;
+                    st.StartTime = stime;
+                    st.EndTime = etime;
+                    st.Text = text;
 
                     st.Option = cb_option.Text;
                     st.Speed = speed;
@@ -264,35 +264,35 @@ namespace MyWinFormLib.text
 
 
 
-        //3)更改dg_all 里面的数据源，如果不更改，无法查看增加或删除修改后的结果
+        //更改dg_all 里面的数据源，如果不更改，无法查看增加或删除修改后的结果
         private void changeDataSoucre()
         {
             this.dg_all.EndEdit();
-            SignleText[] bl = new SignleText[fList.Count];
-            fList.CopyTo(bl, 0);
+            SignleText[] sts = new SignleText[fList.Count];
+            fList.CopyTo(sts, 0);
             ds_all.DataSource = null;
-            ds_all.DataSource = bl.ToList<SignleText>();
+            ds_all.DataSource = sts.ToList<SignleText>();
         }
 
         // 设置动字体
         private void bt_wzzt_Click(object sender, EventArgs e)
         {
-            FontDialog ff = new FontDialog();
-            ff.Font = tb_text.Font;
-            if (ff.ShowDialog().Equals(DialogResult.OK))
+            FontDialog dialog = new FontDialog();
+            dialog.Font = tb_text.Font;
+            if (dialog.ShowDialog().Equals(DialogResult.OK))
             {
-                tb_text.Font = ff.Font;
+                tb_text.Font = dialog.Font;
             }
         }
 
         //设置动字体颜色
         private void bt_color_Click(object sender, EventArgs e)
         {
-            ColorDialog ff = new ColorDialog();
-            ff.Color = tb_text.ForeColor;
-            if (ff.ShowDialog().Equals(DialogResult.OK))
+            ColorDialog dialog = new ColorDialog();
+            dialog.Color = tb_text.ForeColor;
+            if (dialog.ShowDialog().Equals(DialogResult.OK))
             {
-                tb_text.ForeColor = ff.Color;
+                tb_text.ForeColor = dialog.Color;
             }
         }
 
@@ -307,11 +307,11 @@ namespace MyWinFormLib.text
 
         private void bt_back_Click(object sender, EventArgs e)
         {
-            ColorDialog ff = new ColorDialog();
-            ff.Color = tb_text.BackColor;
-            if (ff.ShowDialog().Equals(DialogResult.OK))
+            ColorDialog dialog = new ColorDialog();
+            dialog.Color = tb_text.BackColor;
+            if (dialog.ShowDialog().Equals(DialogResult.OK))
             {
-                tb_text.BackColor = ff.Color;
+                tb_text.BackColor = dialog.Color;
             }
         }
 
@@ -323,16 +323,16 @@ namespace MyWinFormLib.text
         /// <summary>
         /// 隐藏指定的列及其输入控件
         /// </summary>
-        /// <param name="nums"></param>
-        private void HideAnyColNum(string[] nums)
+        /// <param name="columns"></param>
+        private void HideColumns(string[] columns)
         {
-            foreach (string num in nums)
+            foreach (string column in columns)
             {
-                switch( num )
+                switch( column )
                 {
                     case "refreshtime":
                        
-                        dg_all.Columns["RefreshTimr"].Visible = false;
+                        dg_all.Columns["RefreshTime"].Visible = false;
                         cb_refresh.Visible = false;
                         label7.Visible = false;
                        
