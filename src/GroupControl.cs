@@ -95,10 +95,10 @@ namespace MyWinFormLib {
             string mediaCtrl = null;
             string prefixFolder = GloabValues.getSavePath(type);
             string prefixXmlClass = "";
-            string sbFileName = "";
+            string folderName = "";
             switch (type) {
                 case ControlType.GImg:
-                    sbFileName = name + "(分组显示图片)";
+                    folderName = name + "(分组显示图片)";
                     prefixXmlClass = "ClientLib.groupimg.MyClientGroupImg";
                     break;
                 default:
@@ -134,7 +134,7 @@ namespace MyWinFormLib {
             }
 
             if (sbFile.Length > 0) {
-                sbFile.Insert(0, @"<Folder name=""" + SecurityElement.Escape(sbFileName) + @""" type=""folder"">" + "\r\n");
+                sbFile.Insert(0, @"<Folder name=""" + SecurityElement.Escape(folderName) + @""" type=""folder"">" + "\r\n");
                 sbFile.AppendLine(@"</Folder>");
             }
 
@@ -161,12 +161,12 @@ namespace MyWinFormLib {
             string mediaCtrl = null;
             string prefixFolder = "";
             string prefixXmlClass = "";
-            string sbFileName = "";
+            string folderName = "";
             List<string> lsFile;
             switch (type) {
                 case ControlType.GImg:
                     prefixFolder = "GroupImage";//分组显示图片文件夹
-                    sbFileName = name + "(分组显示图片)";//图片打包名称
+                    folderName = name + "(分组显示图片)";//图片打包名称
                     prefixXmlClass = "ClientLib.groupimg.MyClientGroupImg";
                     break;
                 default:
@@ -174,11 +174,11 @@ namespace MyWinFormLib {
                     break;
             }
 
-            if (dicFile.ContainsKey(sbFileName)) {
-                lsFile = dicFile[sbFileName];
+            if (dicFile.ContainsKey(folderName)) {
+                lsFile = dicFile[folderName];
             } else {
                 lsFile = new List<string>();
-                dicFile.Add(sbFileName, lsFile);
+                dicFile.Add(folderName, lsFile);
             }
 
             if (flist.Count > 0 && !string.IsNullOrEmpty(prefixFolder)) {
@@ -210,10 +210,10 @@ namespace MyWinFormLib {
             }
 
             if (sbSubFile.Length > 0) {
-                string[] sbGroup = flag.Split(new char[] { ',' });
-                if (sbGroup.Length > 1) {
-                    mediaCtrl = prefixFolder + "_" + sbGroup[0];
-                    sbSubFile.Insert(0, @"<object id=""" + mediaCtrl + @""" type=""" + prefixXmlClass + @",ClientLib"">" + "\r\n" + @"<property name=""MediaCtrl""><ref local=""" + sbGroup[1] + @"""/></property>" + "\r\n" +
+                string[] flagParts = flag.Split(new char[] { ',' });
+                if (flagParts.Length > 1) {
+                    mediaCtrl = prefixFolder + "_" + flagParts[0];
+                    sbSubFile.Insert(0, @"<object id=""" + mediaCtrl + @""" type=""" + prefixXmlClass + @",ClientLib"">" + "\r\n" + @"<property name=""MediaCtrl""><ref local=""" + flagParts[1] + @"""/></property>" + "\r\n" +
                             @"<property name=""FList"">" + "\r\n" + @"<list element-type=""ClientLib.groupimg.ClientGroupImageFile,ClientLib"">");
                 } else {
                     mediaCtrl = prefixFolder + "_" + flag;

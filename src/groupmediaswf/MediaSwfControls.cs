@@ -63,26 +63,26 @@ namespace MyWinFormLib.groupmediaswf {
             string mediaCtrl = null;
             string prefixFolder = "";
             string prefixXmlClass = "";
-            string sbFileName = "";
+            string folderName = "";
             switch (type) {
                 case ControlType.BlueTooth:
                     prefixFolder = "BlueTooth";//蓝牙文件夹               
-                    sbFileName = name + "(蓝牙文件)";
+                    folderName = name + "(蓝牙文件)";
                     prefixXmlClass = "ClientLib.groupmedia.MyClientBluetooth";
                     break;
                 case ControlType.GSound:
                     prefixFolder = "GroupSound";//分组音频文件夹               
-                    sbFileName = name + "(分组音频文件)";
+                    folderName = name + "(分组音频文件)";
                     prefixXmlClass = "ClientLib.groupmedia.MyClientGroupSound";
                     break;
                 case ControlType.GVideo:
                     prefixFolder = "GroupVideo";//分组视频文件夹              
-                    sbFileName = name + "(分组视频文件)";
+                    folderName = name + "(分组视频文件)";
                     prefixXmlClass = "ClientLib.groupmedia.MyClientGroupVideo";
                     break;
                 case ControlType.GSwf:
                     prefixFolder = "GroupSwf";//分组Flash文件夹               
-                    sbFileName = name + "(分组Flash文件)";
+                    folderName = name + "(分组Flash文件)";
                     prefixXmlClass = "ClientLib.groupmedia.MyClientGroupSwf";
                     break;
                 default:
@@ -118,7 +118,7 @@ namespace MyWinFormLib.groupmediaswf {
             }
 
             if (sbFile.Length > 0) {
-                sbFile.Insert(0, @"<Folder name=""" + SecurityElement.Escape(sbFileName) + @""" type=""folder"">" + "\r\n");
+                sbFile.Insert(0, @"<Folder name=""" + SecurityElement.Escape(folderName) + @""" type=""folder"">" + "\r\n");
                 sbFile.AppendLine(@"</Folder>");
             }
 
@@ -143,28 +143,28 @@ namespace MyWinFormLib.groupmediaswf {
             string mediaCtrl = null;
             string prefixFolder = "";
             string prefixXmlClass = "";
-            string sbFileName = "";
+            string folderName = "";
 
             List<string> lsFile;
             switch (type) {
                 case ControlType.BlueTooth:
                     prefixFolder = "BlueTooth";
-                    sbFileName = "蓝牙文件";
+                    folderName = "蓝牙文件";
                     prefixXmlClass = "ClientLib.groupmedia.MyClientBluetooth";
                     break;
                 case ControlType.GSound:
                     prefixFolder = "GroupSound";
-                    sbFileName = "分组音频文件";
+                    folderName = "分组音频文件";
                     prefixXmlClass = "ClientLib.groupmedia.MyClientGroupSound";
                     break;
                 case ControlType.GVideo:
                     prefixFolder = "GroupVideo";
-                    sbFileName = "分组视频文件";
+                    folderName = "分组视频文件";
                     prefixXmlClass = "ClientLib.groupmedia.MyClientGroupVideo";
                     break;
                 case ControlType.GSwf:
                     prefixFolder = "GroupSwf";
-                    sbFileName = "分组Flash文件";
+                    folderName = "分组Flash文件";
                     prefixXmlClass = "ClientLib.groupmedia.MyClientGroupSwf";
                     break;
                 default:
@@ -172,11 +172,11 @@ namespace MyWinFormLib.groupmediaswf {
                     break;
             }
 
-            if (dicFile.ContainsKey(sbFileName)) {
-                lsFile = dicFile[sbFileName];
+            if (dicFile.ContainsKey(folderName)) {
+                lsFile = dicFile[folderName];
             } else {
                 lsFile = new List<string>();
-                dicFile.Add(sbFileName, lsFile);
+                dicFile.Add(folderName, lsFile);
             }
 
             if (flist.Count > 0 && !string.IsNullOrEmpty(prefixFolder)) {

@@ -1,13 +1,10 @@
 /*
- * Holds one program-launch entry: a file path, a start time, an end time and a launch parameter.
- * Editor attributes attach a file picker and time pickers in a property grid, and the PropertyOrder
- * values give each property a rank for ordering. ExeFileConvert turns a typed line into an ExeFile
- * and back.
- *
  * Describes a program or file to launch or transfer on a schedule. It holds the file path, the
- * program path, start and end times, start parameters, and hidden title and enable flags. The
- * parameterless constructor sets the program filter. The four-argument constructor does not, so
- * its filter stays empty. getFileFiter returns whatever the hidden Filter property holds.
+ * program path, start and end times, start parameters, and hidden title and enable flags. Editor
+ * attributes attach a file picker and time pickers in a property grid, and the PropertyOrder values
+ * give each property a rank for ordering. ExeFileConvert turns a typed line into an ExeFile and
+ * back. The parameterless constructor sets the program filter. The four-argument constructor does
+ * not, so its filter stays empty. getFileFiter returns whatever the hidden Filter property holds.
  */
 using System;
 using System.ComponentModel;
