@@ -23,10 +23,10 @@ namespace MyWinFormLib
             this.bt_del = new System.Windows.Forms.Button();
             this.bt_zd = new System.Windows.Forms.Button();
             this.lb_name = new System.Windows.Forms.Label();
-            this.MyPic = new System.Windows.Forms.PictureBox();
+            this.pb_pic = new System.Windows.Forms.PictureBox();
             this.bt_js = new System.Windows.Forms.Button();
             this.bt_sd = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.MyPic)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pb_pic)).BeginInit();
             this.SuspendLayout();
             // 
             // lb_visible
@@ -90,14 +90,14 @@ namespace MyWinFormLib
             this.lb_name.Text = "控件类型名称";
             this.lb_name.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // MyPic
+            // pb_pic
             // 
-            this.MyPic.Location = new System.Drawing.Point(9, 32);
-            this.MyPic.Name = "MyPic";
-            this.MyPic.Size = new System.Drawing.Size(58, 57);
-            this.MyPic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.MyPic.TabIndex = 0;
-            this.MyPic.TabStop = false;
+            this.pb_pic.Location = new System.Drawing.Point(9, 32);
+            this.pb_pic.Name = "pb_pic";
+            this.pb_pic.Size = new System.Drawing.Size(58, 57);
+            this.pb_pic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pb_pic.TabIndex = 0;
+            this.pb_pic.TabStop = false;
             // 
             // bt_js
             // 
@@ -132,17 +132,17 @@ namespace MyWinFormLib
             this.Controls.Add(this.lb_type);
             this.Controls.Add(this.bt_visible);
             this.Controls.Add(this.lb_visible);
-            this.Controls.Add(this.MyPic);
+            this.Controls.Add(this.pb_pic);
             this.Name = "AnyControls";
             this.Size = new System.Drawing.Size(156, 116);
-            ((System.ComponentModel.ISupportInitialize)(this.MyPic)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pb_pic)).EndInit();
             this.ResumeLayout(false);
 
         }
 
         #endregion
 
-        private System.Windows.Forms.PictureBox MyPic;
+        private System.Windows.Forms.PictureBox pb_pic;
         private System.Windows.Forms.Label lb_visible;
         private System.Windows.Forms.Button bt_visible;
         private System.Windows.Forms.Label lb_type;

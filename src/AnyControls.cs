@@ -37,7 +37,7 @@ namespace MyWinFormLib
             set
             {
                 _picImage = value;
-                MyPic.Image = _picImage;
+                pb_pic.Image = _picImage;
             }
         }
         public string TypeName
@@ -97,7 +97,7 @@ namespace MyWinFormLib
             TypeName = name;
             _id = id;
             this.MouseClick += new MouseEventHandler(AnyControls_MouseClick);
-            this.MyPic.Click += new EventHandler(AnyControls_Click);
+            this.pb_pic.Click += new EventHandler(AnyControls_Click);
         }
 
 

@@ -41,7 +41,7 @@ namespace MyWinFormLib.Tests
                 t.Start();
                 foreach (string n in new[] { "bt_visible", "bt_zd", "bt_sd", "bt_js", "bt_del" })
                     ((Button)a.Controls.Find(n, true)[0]).PerformClick();
-                Control pic = a.Controls.Find("MyPic", true)[0];
+                Control pic = a.Controls.Find("pb_pic", true)[0];
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(pic, new object[] { System.EventArgs.Empty });
                 Assert.Equal(new[] { AnyControlEnum.Show, AnyControlEnum.Front, AnyControlEnum.Sd,
